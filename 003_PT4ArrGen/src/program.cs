@@ -1,0 +1,29 @@
+using System;
+
+namespace PT4ArrGen
+{
+	[PTController]
+	public class PT4ArrGen
+	{
+		
+		public static void Task9()
+		{
+	PT4MakerNetX.pt.NewTask(46, "Даны целые положительные N<15, X, Y\r" + "Получить массив из N элементов, каждый элемент которого 3*i");
+			int N = PT4MakerNetX.pt.Random(5,15);
+			PT4MakerNetX.pt.Data("N = ",N);
+			// Expected answer is built by ArrGen from count N, the value 1 and fw.
+			PT4MakerNetX.pt.Res(PABCSystem.PABCSystem.ArrGen<int>(N,1,fw));
+			PT4MakerNetX.pt.SetTestCount(5);
+		}
+		
+		/// <summary>
+		/// Triples its argument, so 4 gives 12.
+		/// </summary>
+		public static int fw(int a)
+		{
+			int i = a;
+			return i*3;
+		}
+		
+	}
+}

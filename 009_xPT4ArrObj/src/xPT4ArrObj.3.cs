@@ -1,0 +1,28 @@
+using System.Linq;
+using ABCDatabases;
+using xPT4MakerNetX;
+using static xPT4MakerNetX.xPT4MakerNetX;
+
+namespace xPT4ArrObj
+{
+    [PT4]
+    public class xPT4ArrObj
+    {
+        public static string? topic1;
+        public static void Task23()
+        {
+            pt.NewTask(46, topic1, "");
+            var countries = ABCDatabases.ABCDatabases.GetCountries();
+            var n = xPT4MakerNetX.xPT4MakerNetX.Random(50000, 500000);
+            pt.Data($"N = ", n);
+            // Keeps countries whose Language text has at most one character, each turned into its
+            // attribute string.
+            var c = (from a in countries where a.Language.Length <= 1 select js(a)).ToArray();
+            pt.SetWidth(2);
+            // The match count goes out before the strings themselves.
+            pt.Res("", c.Length);
+            pt.Res(c);
+        }
+        public static string? js(Country a) { string? s = ""; var t = a; s = ABCDatabases.ABCDatabases.PrintAttributeString(t); return s; }
+    }
+}

@@ -1,0 +1,12 @@
+namespace xPT4MakerNetX {
+	public class xPT4MakerNetX {
+		/// <summary>
+		/// Forwards both bounds unchanged and returns the result as is.
+		/// </summary>
+		public static int Random(int a, int b) {
+			int res = pt.TaskRandom(a,b);
+
+			return res;
+		} // Random
+	} // class xPT4MakerNetX
+} // namespace xPT4MakerNetX
