@@ -10,8 +10,7 @@
 using System;
 using xPT4MakerNetX;
 using System.Linq;
-using static PABCSystem.__PABCSystem;
-using static PABCSystem.__PABCSystem_implementation;
+using static PABCSystem.PABCSystem;
 
 namespace xPT4ArrOp        //Имя не менять, оно должно совпадать с именем задачной группы!
 {

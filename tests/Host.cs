@@ -1,0 +1,24 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using xPT4MakerNetX;
+using Xunit;
+
+// The maker stand-in records into static state, so the tests run one after another.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+static class Host
+{
+    /// <summary>Registers the group and runs task S as TaskHost does; every run must end without error.</summary>
+    public static List<TestRun> Run(Action inittaskgroup, Action<string> activate, string S)
+    {
+        inittaskgroup();
+        pt.Runs.Clear();
+        activate(S);
+        Assert.NotEmpty(pt.Runs);
+        Assert.All(pt.Runs, run => Assert.Null(run.Error));
+        return pt.Runs.ToList();
+    }
+
+    public static T[] Values<T>(this List<Item> line) => line.Select(item => (T)item.Value).ToArray();
+}
