@@ -8,5 +8,13 @@ namespace xPT4MakerNetX {
 
 			return res;
 		} // Random
+
+		public static void UseTask(string group, int number, string topic) {
+			pt.UseTask(group, number, topic);
+		} // UseTask
+
+		public static void SetWidth(int w) {
+			pt.SetWidth(w);
+		} // SetWidth
 	} // class xPT4MakerNetX
 } // namespace xPT4MakerNetX
