@@ -66,7 +66,6 @@ namespace TaskHost
 
         static string Value(object value) =>
             value is double d ? d.ToString("0.00", CultureInfo.InvariantCulture)
-            : value is string s ? "\"" + s + "\""
             : Convert.ToString(value, CultureInfo.InvariantCulture);
     }
 }
