@@ -8,6 +8,7 @@ using System.Windows.Forms;
 
 namespace xPT4ArrFind
 {
+	using g = PABCSystem;
 	public class xPT4ArrFind
 	{
 		static xPT4ArrFind()
@@ -77,7 +78,7 @@ break;
 xPT4MakerNetX.pt.Data("N = ", n);
 xPT4MakerNetX.pt.Data(A);
 // The answer is true when the array holds a 2 or a 3.
-xPT4MakerNetX.pt.Res("", j.PABCSystem_implementation______.IndexOf(A, 2) > -1 || j.PABCSystem_implementation______.IndexOf(A, 3) > -1);
+xPT4MakerNetX.pt.Res("", g.PABCSystem.IndexOf(A, 2) > -1 || g.PABCSystem.IndexOf(A, 3) > -1);
 xPT4MakerNetX.pt.SetTestCount(9);
 }
 public static void Task2()
@@ -115,7 +116,7 @@ break;
 xPT4MakerNetX.pt.Data("N = ", n);
 xPT4MakerNetX.pt.Data(A);
 // The answer is true only when both a 2 and a 5 occur.
-xPT4MakerNetX.pt.Res("", j.PABCSystem_implementation______.IndexOf(A, 2) > -1 && j.PABCSystem_implementation______.IndexOf(A, 5) > -1);
+xPT4MakerNetX.pt.Res("", g.PABCSystem.IndexOf(A, 2) > -1 && g.PABCSystem.IndexOf(A, 5) > -1);
 xPT4MakerNetX.pt.SetTestCount(9);
 }
 public static void Task3()
@@ -154,7 +155,7 @@ break;
 xPT4MakerNetX.pt.Data("N = ", n);
 xPT4MakerNetX.pt.Data(A);
 // The answer is true when a 5 occurs and no 2 or 3 does.
-xPT4MakerNetX.pt.Res("", j.PABCSystem_implementation______.IndexOf(A, 5) > -1 && j.PABCSystem_implementation______.IndexOf(A, 2) == -1 && j.PABCSystem_implementation______.IndexOf(A, 3) == -1);
+xPT4MakerNetX.pt.Res("", g.PABCSystem.IndexOf(A, 5) > -1 && g.PABCSystem.IndexOf(A, 2) == -1 && g.PABCSystem.IndexOf(A, 3) == -1);
 xPT4MakerNetX.pt.SetTestCount(9);
 }
 public static void Task4()
@@ -195,8 +196,8 @@ xPT4MakerNetX.pt.Data(A);
 // A missing value becomes 1000, past any index of an array of 5 to 15 items, so it loses the
 // comparison to a value that is present. If neither 2 nor 5 occurs, both are 1000 and the answer
 // stays 0; otherwise it is whichever of 2 and 5 appears first.
-int a = j.PABCSystem_implementation______.IndexOf(A, 2); if (a == -1) a = 1000;
-int b = j.PABCSystem_implementation______.IndexOf(A, 5); if (b == -1) b = 1000;
+int a = g.PABCSystem.IndexOf(A, 2); if (a == -1) a = 1000;
+int b = g.PABCSystem.IndexOf(A, 5); if (b == -1) b = 1000;
 int res = 0;
 if (a < b) res = 2; else
 if (a > b) res = 5;
@@ -214,7 +215,7 @@ xPT4MakerNetX.pt.Data("N = ", n);
 xPT4MakerNetX.pt.Data(A);
 // The loop above guarantees two 2s, so both indices are valid. The answer counts the elements
 // strictly between the first and last 2: [2,3,4,2] gives 3 - 0 - 1 = 2.
-int res = j.PABCSystem_implementation______.LastIndexOf(A, 2) - j.PABCSystem_implementation______.IndexOf(A, 2) - 1;
+int res = g.PABCSystem.LastIndexOf(A, 2) - g.PABCSystem.IndexOf(A, 2) - 1;
 xPT4MakerNetX.pt.Res("", res);
 // The answer depends on one drawn array and has no forced variants, so five tests are used.
 xPT4MakerNetX.pt.SetTestCount(5);
@@ -251,12 +252,12 @@ break;
 }
 xPT4MakerNetX.pt.Data("N = ", n);
 xPT4MakerNetX.pt.Data(A);
-int k = j.PABCSystem_implementation______.IndexOf(A, 2);
+int k = g.PABCSystem.IndexOf(A, 2);
 if (k > -1)
 {
 // Only the second 2 becomes 5. Example: [2,4,2,2] gives [2,4,5,2]; with fewer than two 2s the
 // array is returned unchanged.
-k = j.PABCSystem_implementation______.IndexOf(A, 2, k + 1);
+k = g.PABCSystem.IndexOf(A, 2, k + 1);
 if (k > -1) A[k] = 5;
 }
 xPT4MakerNetX.pt.Res(A);
@@ -292,12 +293,12 @@ break;
 }
 xPT4MakerNetX.pt.Data("N = ", n);
 xPT4MakerNetX.pt.Data(A);
-int k = j.PABCSystem_implementation______.LastIndexOf(A, 3);
+int k = g.PABCSystem.LastIndexOf(A, 3);
 if (k > -1)
 {
 // The search restarts before the last 3, so k ends on the second 3 from the end, and only that
 // element becomes 4. With a single 3 or none, the array is returned unchanged.
-k = j.PABCSystem_implementation______.LastIndexOf(A, 3, k - 1);
+k = g.PABCSystem.LastIndexOf(A, 3, k - 1);
 if (k > -1) A[k] = 4;
 }
 xPT4MakerNetX.pt.Res(A);
@@ -340,15 +341,15 @@ break;
 }
 xPT4MakerNetX.pt.Data("N = ", n);
 xPT4MakerNetX.pt.Data(A);
-int k = j.PABCSystem_implementation______.IndexOf(A, 2);
+int k = g.PABCSystem.IndexOf(A, 2);
 if (k > -1)
 {
-k = j.PABCSystem_implementation______.IndexOf(A, 2, k + 1);
+k = g.PABCSystem.IndexOf(A, 2, k + 1);
 if (k > -1)
 {
 // The next search starts past k, so writing 4 over the second 2 before it cannot affect it.
 // Example: [2,3,2,2] gives [2,3,4,5]. A fourth 2 and any later ones are left as they are.
-A[k] = 4; k = j.PABCSystem_implementation______.IndexOf(A, 2, k + 1);
+A[k] = 4; k = g.PABCSystem.IndexOf(A, 2, k + 1);
 if (k > -1) A[k] = 5;
 }
 }
@@ -363,11 +364,11 @@ int[] A = g.PABCSystem.ArrRandom(n, 2, 5);
 while (A.Count(x => x == 2) < 3) A = g.PABCSystem.ArrRandom(n, 2, 5);
 xPT4MakerNetX.pt.Data("N = ", n);
 xPT4MakerNetX.pt.Data(A);
-int k = j.PABCSystem_implementation______.IndexOf(A, 2);
+int k = g.PABCSystem.IndexOf(A, 2);
 // The loop above guarantees at least three 2s, so k is the second 2 and k2 the third without -1
 // checks. Example: [2,2,5,3,2] gives k = 1, k2 = 4 and the answer 2.
-k = j.PABCSystem_implementation______.IndexOf(A, 2, k + 1);
-int k2 = j.PABCSystem_implementation______.IndexOf(A, 2, k + 1);
+k = g.PABCSystem.IndexOf(A, 2, k + 1);
+int k2 = g.PABCSystem.IndexOf(A, 2, k + 1);
 xPT4MakerNetX.pt.Res("", k2 - k - 1);
 xPT4MakerNetX.pt.SetTestCount(5);
 }
@@ -401,11 +402,11 @@ break;
 }
 xPT4MakerNetX.pt.Data("N = ", n);
 xPT4MakerNetX.pt.Data(A);
-int k = j.PABCSystem_implementation______.IndexOf(A, 2);
+int k = g.PABCSystem.IndexOf(A, 2);
 int k1,k2;
       if (k > -1)
       {
-        k1 = j.PABCSystem_implementation______.IndexOf(A, 2, k+1);
+        k1 = g.PABCSystem.IndexOf(A, 2, k+1);
         // With only one 2, the zeroed range runs to the end of the array. Example: [3,2,4,5]
         // becomes [3,2,0,0], and [2,4,2,5] becomes [2,0,2,5].
         if (k1 == -1) k1 = A.Length;
