@@ -1,10 +1,10 @@
 using System;
-using PT4MakerNetX;
-using static PT4MakerNetX.pt;
-using static j.PABCSystem;
+using xPT4MakerNetX;
+using static xPT4MakerNetX.pt;
+using static PABCSystem.PABCSystem;
 namespace PT4ArrGen
 {
-	public class PT4ArrGen
+	public partial class PT4ArrGen
 	{
 		public static void Taska14()
 		{

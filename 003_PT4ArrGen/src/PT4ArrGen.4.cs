@@ -1,4 +1,4 @@
-using PT4MakerNetX;
+using xPT4MakerNetX;
 using System;
 using PABC = PABCSystem.PABCSystem;
 

@@ -1,9 +1,9 @@
 using System;
-using PT4;
-using PT4.PT4MakerNet;
+using PT4MakerNetX = xPT4MakerNetX;
 
 namespace PT4ArrGen
 {
+using PABCSystem = PABCSystem.PABCSystem;
 public partial class PT4ArrGen
 {
 /// <summary>

@@ -1,7 +1,9 @@
 using System.Linq;
+using PT4MakerNetX = xPT4MakerNetX;
 
 namespace PT4ArrGen
 {
+    using PABCSystem = PABCSystem.PABCSystem;
     public partial class PT4ArrGen
     {
         public static void Taska10()

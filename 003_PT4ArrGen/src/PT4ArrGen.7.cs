@@ -5,7 +5,7 @@
  */
 using System;
 
-using PT4MakerNetX;
+using xPT4MakerNetX;
 using PABCSystem;
 
 namespace PT4ArrGen

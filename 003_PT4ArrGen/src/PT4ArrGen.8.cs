@@ -8,13 +8,13 @@
 using System;
 using System.Linq;
 using System.Text;
-using PT4MakerNetX;
+using xPT4MakerNetX;
 using static System.Math;
 using PABCSystem;
 
 namespace PT4ArrGen
 {
-    public class PT4ArrGen
+    public partial class PT4ArrGen
     {
         /// <summary>
         /// Each byte is turned into one character through ChrAnsi, and the characters are appended
@@ -32,7 +32,7 @@ namespace PT4ArrGen
         {
             словарь d123 = new словарь();
             // The three Text pieces are joined with carriage returns into a single task text.
-            PT4MakerNetX.PT4MakerNetX.pt.NewTask(46,
+            xPT4MakerNetX.pt.NewTask(46,
                 Text(174, 39, 236, 171, 38, 227, 132, 175, 236, 54, 232, 177, 126, 35, 79, 166, 167, 179, 35, 165,
                      172, 164, 178, 131, 168, 213, 81, 38, 235, 135, 167, 49, 126, 246, 39, 105, 235, 170, 175, 183,
                      52, 241, 183, 36, 134, 175, 84, 236, 155, 132, 35, 238, 68, 179, 234, 234, 166, 171, 234, 135,
@@ -47,10 +47,10 @@ namespace PT4ArrGen
                 + Text(229, 167, 41, 36, 232, 173, 47, 134, 242, 176, 171, 166, 174, 125, 229, 40, 240, 176, 172, 235,
                      229, 182, 172, 36, 73, 181, 228, 240, 175, 165, 182, 133, 241, 56, 185, 178)
             );
-            int n = PT4MakerNetX.PT4MakerNetX.pt.Random(5, 10);
-            int a0 = PT4MakerNetX.PT4MakerNetX.pt.Random(11, 50);
-            d123.d = PT4MakerNetX.PT4MakerNetX.pt.Random(2, 7);
-            PT4MakerNetX.PT4MakerNetX.pt.Data("N = ", 
+            int n = xPT4MakerNetX.pt.Random(5, 10);
+            int a0 = xPT4MakerNetX.pt.Random(11, 50);
+            d123.d = xPT4MakerNetX.pt.Random(2, 7);
+            xPT4MakerNetX.pt.Data("N = ", 
                 n, 
                 "A_0 = ",
                 a0,
@@ -59,12 +59,12 @@ namespace PT4ArrGen
             );
             // ArrGen yields n elements. The first is a0, and each later one comes from applying ds
             // to the previous element.
-            PT4MakerNetX.PT4MakerNetX.pt.Res(PABCSystem.PABCSystem.ArrGen(n, a0, new Func<int, int>(d123.ds)));
-            PT4MakerNetX.PT4MakerNetX.pt.SetTestCount(5);
+            xPT4MakerNetX.pt.Res(PABCSystem.PABCSystem.ArrGen(n, a0, new Func<int, int>(d123.ds)));
+            xPT4MakerNetX.pt.SetTestCount(5);
         }
         public static void Taska12()
         {
-            PT4MakerNetX.PT4MakerNetX.pt.NewTask(46,
+            xPT4MakerNetX.pt.NewTask(46,
                 Text(174, 235, 178, 127, 42, 81, 168, 113, 81, 230, 177, 183, 184, 132, 35, 238, 126, 243, 42, 166,
                      184, 166, 135, 234, 148, 231, 81, 183, 135, 39, 246, 126, 171, 167, 174, 166, 42, 236, 175, 41,
                      229, 166, 35, 235, 166, 167, 179, 35, 228, 128, 169, 50, 241, 183, 36, 181, 227, 227, 163, 179,
@@ -79,15 +79,15 @@ namespace PT4ArrGen
                      232, 246, 185, 231, 236, 176, 166, 43, 140, 172, 174, 165, 230, 232, 173, 235, 177, 227, 233, 139,
                      176, 237, 176, 177, 229, 165, 237, 177)
             );
-            int n = PT4MakerNetX.PT4MakerNetX.pt.Random(5, 15); int k = PT4MakerNetX.PT4MakerNetX.pt.Random(11, 99);
+            int n = xPT4MakerNetX.pt.Random(5, 15); int k = xPT4MakerNetX.pt.Random(11, 99);
             // When the draw from 1 to 2 gives 1, K is negated. K is therefore either the value
             // from the 11..99 draw or its negative.
-            if (PT4MakerNetX.PT4MakerNetX.Random(1, 2) == 1) k = -k;
-            PT4MakerNetX.PT4MakerNetX.pt.Data("N = ", n, "K = ", k);
+            if (xPT4MakerNetX.xPT4MakerNetX.Random(1, 2) == 1) k = -k;
+            xPT4MakerNetX.pt.Data("N = ", n, "K = ", k);
             // With fx, each element is the negation of the previous one, so for N = 5 and K = -20
             // the expected array is -20, 20, -20, 20, -20.
-            PT4MakerNetX.PT4MakerNetX.pt.Res(PABCSystem.PABCSystem.ArrGen(n, k, new Func<int, int>(fx)));
-            PT4MakerNetX.PT4MakerNetX.pt.SetTestCount(5);
+            xPT4MakerNetX.pt.Res(PABCSystem.PABCSystem.ArrGen(n, k, new Func<int, int>(fx)));
+            xPT4MakerNetX.pt.SetTestCount(5);
         }
         /// <summary>
         /// Returns the negation of its argument and serves as the step function that Taska12 hands

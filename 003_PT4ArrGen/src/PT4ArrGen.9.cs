@@ -1,13 +1,11 @@
 using System;
 using System.IO; using System.Reflection;
-using PT4;
-using Abc;
-using School;
-using static School.PT4;
+using PT4MakerNetX = xPT4MakerNetX;
 namespace PT4ArrGen
 {
+	using PABCSystem = PABCSystem.PABCSystem;
 	[MainType]
-	public class PT4ArrGen
+	public partial class PT4ArrGen
 	{
 		
 		/// <summary>

@@ -1,6 +1,6 @@
 using System;
 using PABCSystem;
-using PT4MakerNetX;
+using xPT4MakerNetX;
 using System.Numerics;
 using PABC = PABCSystem.PABCSystem;
 
@@ -10,7 +10,7 @@ namespace PT4ArrGen
     /// Defines one task group of three array-filling tasks; every task draws N between 5 and 15 and
     /// is checked on five tests.
     /// </summary>
-    public class PT4ArrGen
+    public partial class PT4ArrGen
     {
         public static void fm()
         {
@@ -36,7 +36,7 @@ namespace PT4ArrGen
             int N = pt.Random(5,15);
             // K comes from PT4MakerNetX.Random rather than pt.Random; with bounds 10 and 99 it is
             // always a two-digit number.
-            int K = PT4MakerNetX.PT4MakerNetX.Random(10,99);
+            int K = xPT4MakerNetX.xPT4MakerNetX.Random(10,99);
             // The labels and their order here are the input data the solver sees, and ArrFill
             // below receives the same N and K.
             pt.Data("N = ",N,"K = ",K);

@@ -1,9 +1,10 @@
 using System;
+using PT4MakerNetX = xPT4MakerNetX;
 
 namespace PT4ArrGen
 {
 	[PTController]
-	public class PT4ArrGen
+	public partial class PT4ArrGen
 	{
 		
 		public static void Task9()
