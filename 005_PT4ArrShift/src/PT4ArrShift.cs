@@ -1,8 +1,8 @@
-using PT4MakerNetX;
+using xPT4MakerNetX;
 using System;
 using System.Linq;
-using static PT4MakerNetX.PT4MakerNetX;
-using static PABCSystem;
+using static xPT4MakerNetX.xPT4MakerNetX;
+using static PABCSystem.PABCSystem;
 using Object = System.Object;
 namespace PT4ArrShift
 {
@@ -16,14 +16,14 @@ namespace PT4ArrShift
         /// <summary>
         /// Tasks 1 to 8 reuse ZArray tasks 79 to 86 in this group.
         /// </summary>
-        public static void Task1() => PT4MakerNetX.PT4MakerNetX.UseTask("ZArray", 79, "Сдвиги элементов массива");
-        public static void Task2() => PT4MakerNetX.PT4MakerNetX.UseTask("ZArray", 80, "Сдвиги элементов массива");
-        public static void Task3() => PT4MakerNetX.PT4MakerNetX.UseTask("ZArray", 81, "Сдвиги элементов массива");
-        public static void Task4() => PT4MakerNetX.PT4MakerNetX.UseTask("ZArray", 82, "Сдвиги элементов массива");
-        public static void Task5() => PT4MakerNetX.PT4MakerNetX.UseTask("ZArray", 83, "Сдвиги элементов массива");
-        public static void Task6() => PT4MakerNetX.PT4MakerNetX.UseTask("ZArray", 84, "Сдвиги элементов массива");
-        public static void Task7() => PT4MakerNetX.PT4MakerNetX.UseTask("ZArray", 85, "Сдвиги элементов массива");
-        public static void Task8() => PT4MakerNetX.PT4MakerNetX.UseTask("ZArray", 86, "Сдвиги элементов массива");
+        public static void Task1() => xPT4MakerNetX.xPT4MakerNetX.UseTask("ZArray", 79, "Сдвиги элементов массива");
+        public static void Task2() => xPT4MakerNetX.xPT4MakerNetX.UseTask("ZArray", 80, "Сдвиги элементов массива");
+        public static void Task3() => xPT4MakerNetX.xPT4MakerNetX.UseTask("ZArray", 81, "Сдвиги элементов массива");
+        public static void Task4() => xPT4MakerNetX.xPT4MakerNetX.UseTask("ZArray", 82, "Сдвиги элементов массива");
+        public static void Task5() => xPT4MakerNetX.xPT4MakerNetX.UseTask("ZArray", 83, "Сдвиги элементов массива");
+        public static void Task6() => xPT4MakerNetX.xPT4MakerNetX.UseTask("ZArray", 84, "Сдвиги элементов массива");
+        public static void Task7() => xPT4MakerNetX.xPT4MakerNetX.UseTask("ZArray", 85, "Сдвиги элементов массива");
+        public static void Task8() => xPT4MakerNetX.xPT4MakerNetX.UseTask("ZArray", 86, "Сдвиги элементов массива");
         public static void Task9()
         {
             pt.NewTask(46, "Дан целочисленный массив из 2*N элементов. Поменяйте местами половины массива, то есть первые N элементов сделайте последними, а последние N — первыми. Выведите преобразованный массив на экран." + '\u242D');
@@ -47,9 +47,9 @@ namespace PT4ArrShift
             // upper bound is at least 4 because n / 2 is at least 5.
             var k = pt.Random(1, n / 2 - 1);
             // The width of 2 applies only to the K value. It is set back to 0 right after.
-            PT4MakerNetX.PT4MakerNetX.SetWidth(2);
+            xPT4MakerNetX.xPT4MakerNetX.SetWidth(2);
             pt.Data("K = ", k);
-            PT4MakerNetX.PT4MakerNetX.SetWidth(0);
+            xPT4MakerNetX.xPT4MakerNetX.SetWidth(0);
             pt.Res(a.Skip(n / 2 - k).Take(k).Concat(a.Take(n / 2 - k)).Concat(a.Skip(n / 2 + k)).Concat(a.Skip(n / 2).Take(k)));
         }
     }
