@@ -4,19 +4,21 @@ using System.Text;
 using System.Windows.Forms;
 using System.Numerics;
 
-using xPT4TaskMakerNET;
-using c = xPT4TaskMakerNET.xPT4TaskMakerNET;
+using c = PT4.TaskMaker;
 
-using g = PT4.PABCSystem;
-using u = PT4.PABCSystemUnit;
-using j = xPT4Func;
+using g = PABCSystem;
+using j = PABCSystem.PABCSystem;
 using ua=xPT4AFunc.xPT4AFunc;
 
 namespace xPT4AFunc
 {
     [PT4ProgramAttribute]
-    public class xPT4AFunc
+    public partial class xPT4AFunc
     {
+        public static void inittaskgroup() => c.NewGroup("Функции", "Functions", "Proofs and algorithms", "TaskA");
+
+        public static void activate(string S) => c.ActivateNET(S);
+
         private static string AnsiText(params int[] codes)
         {
             StringBuilder text = new StringBuilder(codes.Length);
@@ -32,7 +34,7 @@ namespace xPT4AFunc
 
         public static void TaskA08()
         {
-            c.NewTask(36, AnsiText(
+            NewTask(36, AnsiText(
                 245, 178, 244, 51, 131, 170, 85, 126, 231, 167, 232, 55, 59, 164, 167, 122, 236, 34, 244, 240,
                 175, 86, 232, 36, 120, 124, 181, 243, 179, 93, 138, 249, 99, 45, 229, 249, 43, 147, 172, 236,
                 35, 60, 51, 239, 103, 38, 170, 232, 231, 38, 62, 180, 170, 122, 175, 186, 228, 237, 170, 105,
@@ -50,7 +52,7 @@ namespace xPT4AFunc
                 int rnd = g.PABCSystem.Random(20, 70);
                 // The expected flag is true only for odd values outside 40 to 60: 37 gives true,
                 // 45 false because it is inside the range, and 62 false because it is even.
-                c.GenDataB("OddNot40to60", "X", i, 2, rnd, g.PABCSystem.Odd(rnd) && !j.PABCSystem_implementation______.Between(g.PABCSystem.Abs(rnd), 40, 60));
+                GenDataB("OddNot40to60", "X", i, 2, rnd, g.PABCSystem.Odd(rnd) && !j.Between(g.PABCSystem.Abs(rnd), 40, 60));
             }
 
             // Three test runs are used when checking a solution.

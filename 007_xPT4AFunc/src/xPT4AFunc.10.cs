@@ -1,9 +1,8 @@
 using System;
 using System.Windows.Forms;
 using System.Numerics;
-using xPT4TaskMakerNET;
-using static g.PABCSystem;
-using static xPT4TaskMakerNET.xPT4TaskMakerNET;
+using static PABCSystem.PABCSystem;
+using static PT4.TaskMaker;
 
 namespace xPT4AFunc
 {

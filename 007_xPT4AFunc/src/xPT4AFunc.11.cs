@@ -1,7 +1,6 @@
 using System;
 using System.Numerics;
 using PABCSystem;
-using xPT4TaskMakerNET;
 using System.Text;
 using System.Media;
 using System.Windows.Forms;
@@ -45,7 +44,7 @@ AnsiText(230, 176, 172, 247, 229, 169, 174, 168, 180, 184, 178, 185, 232, 35, 36
                     u_i2++;
                 }
             }
-            xPT4TaskMakerNET.xPT4TaskMakerNET.SetTestCount(3);
+            PT4.TaskMaker.SetTestCount(3);
         }
 
         public static void TaskA19()
@@ -69,7 +68,7 @@ AnsiText(172, 170, 179, 37, 35, 54, 179, 175, 173, 175, 241, 82, 169, 38, 183, 1
                     u_i2++;
                 }
             }
-            xPT4TaskMakerNET.xPT4TaskMakerNET.SetTestCount(3);
+            PT4.TaskMaker.SetTestCount(3);
         }
     }
 } // Namespace xPT4AFunc

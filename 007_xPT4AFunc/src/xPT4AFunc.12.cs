@@ -102,7 +102,7 @@ namespace xPT4AFunc
 			
             // The count of 3 matches the three runs produced by the loop above (a from 1 to b);
             // changing b without changing this value would make the two disagree.
-            xPT4TaskMakerNET.xPT4TaskMakerNET.SetTestCount(3);
+            PT4.TaskMaker.SetTestCount(3);
         }
     }
 }

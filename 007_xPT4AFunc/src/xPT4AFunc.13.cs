@@ -2,12 +2,10 @@
  * Registers an exercise to rotate three numbers left by one place, then generates three random
  * test cases pairing inputs with expected outputs.
  */
-using g=GLOBAL;
+using g=PABCSystem;
 using System.Numerics;
 using System.Windows.Forms;
-using xPT4TaskMakerNET;
-using static xPT4TaskMakerNET.xPT4TaskMakerNET;
-using static xPT4TaskMakerNET.CommonFunctions;
+using static PT4.TaskMaker;
 
 namespace xPT4AFunc
 {

@@ -1,6 +1,7 @@
 namespace xPT4AFunc
 {
 			using System;
+			using g = PABCSystem;
 			
 			public partial class xPT4AFunc
 			{
@@ -50,7 +51,7 @@ namespace xPT4AFunc
 									}
 									
 									// This count must match the three data sets generated above.
-									xPT4TaskMakerNET.xPT4TaskMakerNET.SetTestCount(3);
+									PT4.TaskMaker.SetTestCount(3);
 						}
 						
 						public static void TaskA23()
@@ -76,7 +77,7 @@ namespace xPT4AFunc
 												GenDataF2("MinMax", "X", "Y", i, db, db2, Math.Min(db, db2), Math.Max(db, db2));
 									}
 									
-									xPT4TaskMakerNET.xPT4TaskMakerNET.SetTestCount(3);
+									PT4.TaskMaker.SetTestCount(3);
 						}
 			}
 }

@@ -3,15 +3,14 @@ using System.Linq;
 using System.Numerics;
 using PABCSystem;
 using System.Windows.Forms;
-using static xPT4TaskMakerNET.xPT4TaskMakerNET;
-using static xPT4UseGenerator.xPT4Generator;
-using static xPT4UseFunction.xPT4Function;
+using static PT4.TaskMaker;
+using static PABCSystem.PABCSystem;
 
 
 namespace xPT4AFunc
 {
 	[Make]
-	public class xPT4AFunc
+	public partial class xPT4AFunc
 	{
 		public static void TaskA02()
 		{

@@ -1,4 +1,5 @@
-using static PABCSystem;
+using static PABCSystem.PABCSystem;
+using PABCSystem_implementation______ = PABCSystem.PABCSystem;
 
 namespace xPT4AFunc
 {
@@ -50,7 +51,7 @@ namespace xPT4AFunc
         GenDataB("Even3d", "X", a, 3, e, !Odd(e) && p && PABCSystem_implementation______.Between(Abs(e), 100, 200));
       }
       // Set once, after all five items have been generated, so every task runs three tests.
-      xPT4TaskMakerNET.xPT4TaskMakerNET.SetTestCount(3);
+      PT4.TaskMaker.SetTestCount(3);
     }
     
     /// <summary>
@@ -97,7 +98,7 @@ namespace xPT4AFunc
         // it is odd, and 40 gives false because it is outside the range.
         GenDataB("Even10to30", "X", a, 2, e, !Odd(e) && p && PABCSystem_implementation______.Between(Abs(e), 10, 30));
       }
-      xPT4TaskMakerNET.xPT4TaskMakerNET.SetTestCount(3);
+      PT4.TaskMaker.SetTestCount(3);
     }
     
   }

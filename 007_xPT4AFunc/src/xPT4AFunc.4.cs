@@ -7,7 +7,9 @@
  * only in the draw range, the data item name and the rule that computes the expected answer.
  */
 using System;
-using System.Collections.Generic;using System.Linq;using System.Text;using xPT4TaskMakerNET;
+using System.Collections.Generic;using System.Linq;using System.Text;
+using g = PABCSystem;
+using j = PABCSystem.PABCSystem;
 
 namespace xPT4AFunc
 {
@@ -52,7 +54,7 @@ namespace xPT4AFunc
                     // giving false. For e=44 the parity test fails, so Between is never called.
                     // GenDataB receives the name, the "X" label, the index a, the 2, e and this
                     // boolean.
-                    GenDataB ( "Odd40to60", "X", a, 2, e, ( g.PABCSystem.Odd ( e ) && p && j.PABCSystem_implementation______.Between (g.PABCSystem.Abs (e),40,60) ) ) ;
+                    GenDataB ( "Odd40to60", "X", a, 2, e, ( g.PABCSystem.Odd ( e ) && p && j.Between (g.PABCSystem.Abs (e),40,60) ) ) ;
                     // Advancing a here is what ends the loop: after the fifth item a becomes 6, so
                     // a > b and control leaves the do-while.
                     a += 1;
@@ -63,7 +65,7 @@ namespace xPT4AFunc
             
             // Called only after all five items have been generated, so the test count is set once
             // the task's data exist.
-            xPT4TaskMakerNET.xPT4TaskMakerNET.SetTestCount ( 3 ) ;
+            PT4.TaskMaker.SetTestCount ( 3 ) ;
         }
         
         /// <summary>
@@ -98,7 +100,7 @@ namespace xPT4AFunc
                     // != 0 turns it back into a bool. For e=6: even gives 1, 6 lies outside 10..30
                     // giving 1, and 1 & 1 = 1, so true. For e=20: 1 & 0 = 0, so false. For e=7:
                     // odd gives 0, so false whatever the range test says.
-                    GenDataB ( "EvenNot10to30", "X", a, 2, e, ( ( ! g.PABCSystem.Odd ( e ) ? 1 : 0 ) & ( ! j.PABCSystem_implementation______.Between (g.PABCSystem.Abs (e),10,30) ? 1 : 0 ) ) != 0 ) ;
+                    GenDataB ( "EvenNot10to30", "X", a, 2, e, ( ( ! g.PABCSystem.Odd ( e ) ? 1 : 0 ) & ( ! j.Between (g.PABCSystem.Abs (e),10,30) ? 1 : 0 ) ) != 0 ) ;
                     // Moves to the next item index; once a reaches 6 the loop condition stops
                     // further draws.
                     a += 1;
@@ -109,7 +111,7 @@ namespace xPT4AFunc
             
             // Placed last, as in TaskA06, after the statement and all five data items have been
             // set.
-            xPT4TaskMakerNET.xPT4TaskMakerNET.SetTestCount ( 3 ) ;
+            PT4.TaskMaker.SetTestCount ( 3 ) ;
         }
         
     }

@@ -1,8 +1,8 @@
-using g = Compiler.Global;
 using PABCSystem;
-using pabcNamespace;
 namespace xPT4AFunc
 { 
+  using PABCSystem = PABCSystem.PABCSystem;
+
   public partial class xPT4AFunc
   {
     /// <summary>
@@ -41,7 +41,7 @@ namespace xPT4AFunc
         GenDataB3("EqAll", "A", "B", "C", a, 2, X1, X2, X3, X1==X2 && X2==X3);
       }
       // This count matches the three passes of the loop above, so change both together.
-      xPT4TaskMakerNET.xPT4TaskMakerNET.SetTestCount(3);
+      PT4.TaskMaker.SetTestCount(3);
     }
   }
 }

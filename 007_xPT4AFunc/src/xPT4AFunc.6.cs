@@ -64,7 +64,7 @@ namespace xPT4AFunc
                 GenDataB3("EqTwo", "A", "B", "C", mq, 2, a, b, c, a == b || b == c || a == c);
             }
             // Must match the three cases the loop generates.
-            xPT4TaskMakerNET.xPT4TaskMakerNET.SetTestCount(3);
+            PT4.TaskMaker.SetTestCount(3);
         }
     }
 }

@@ -1,8 +1,5 @@
 namespace xPT4AFunc;
 
-using static xPTUsedDll.Tools;
-using static xPTUsedDll.Program;
-
 public partial class xPT4AFunc
 {
     public static void TaskA11()
@@ -36,7 +33,7 @@ public partial class xPT4AFunc
             GenDataB3("NotEq", "A", "B", "C", test, 2, first, second, third,
                 !(first == second || second == third || first == third));
         }
-        xPT4TaskMakerNET.xPT4TaskMakerNET.SetTestCount(3);
+        PT4.TaskMaker.SetTestCount(3);
     }
 
     public static void TaskA12()
@@ -58,7 +55,7 @@ public partial class xPT4AFunc
             // Integer division drops the last digit, e.g. 4729 / 10 gives 472 and 57 / 10 gives 5.
             GenDataF1("DelDigit", "X", test, 4, 3, number, number / 10);
         }
-        xPT4TaskMakerNET.xPT4TaskMakerNET.SetTestCount(3);
+        PT4.TaskMaker.SetTestCount(3);
     }
 
 }

@@ -1,7 +1,6 @@
 using System;
 using System.Numerics;
 using System.Drawing.Drawing2D;
-using xPT4TaskMakerNET;
 using Rint = System.Int32;
 using static xPT4AFunc.xPT4AFunc;
 using static PABCSystem.PABCSystem;
@@ -71,7 +70,7 @@ namespace xPT4AFunc
 				GenDataF1("DegToRad", "D", i, 6, 4, angle, angle * 3.14 / 180.0);
 			}
 			// This must match the number of cases the loop generates, which is three.
-			xPT4TaskMakerNET.xPT4TaskMakerNET.SetTestCount(3);
+			PT4.TaskMaker.SetTestCount(3);
 		}
 	}
 }

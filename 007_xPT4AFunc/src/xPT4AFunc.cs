@@ -7,14 +7,14 @@ using System.Numerics;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
 using PT4;
-using g;
-using xPT4TaskMakerNET;
 using System.Linq.Expressions;
 
 namespace xPT4AFunc
 {
+	using PABCSystem = PABCSystem.PABCSystem;
+
 	[PT4AClass()]
-	public class xPT4AFunc
+	public partial class xPT4AFunc
 	{
 		
 		public static void ea()
@@ -44,9 +44,9 @@ namespace xPT4AFunc
 		/// </summary>
 		public static void GenDataF(string name, string par1, string par2, int num, int p1, int p2, int r)
 		{
-			xPT4TaskMakerNET.xPT4TaskMakerNET.DataN(PABCSystem.df(par1 + "_", num) + " = ", p1, 100, num + 1, 3);
-			xPT4TaskMakerNET.xPT4TaskMakerNET.DataN(PABCSystem.df(par2 + "_", num) + " = ", p2, 200, num + 1, 3);
-			xPT4TaskMakerNET.xPT4TaskMakerNET.ResultN(PABCSystem.df(PABCSystem.df(name + "(" + par1 + "_", num) + ", " + par2 + "_", num) + ") = ", r, 0, num + 1, 4);
+			PT4.TaskMaker.DataN(PABCSystem.df(par1 + "_", num) + " = ", p1, 100, num + 1, 3);
+			PT4.TaskMaker.DataN(PABCSystem.df(par2 + "_", num) + " = ", p2, 200, num + 1, 3);
+			PT4.TaskMaker.ResultN(PABCSystem.df(PABCSystem.df(name + "(" + par1 + "_", num) + ", " + par2 + "_", num) + ") = ", r, 0, num + 1, 4);
 			
 		}
 		/// <summary>
@@ -55,14 +55,14 @@ namespace xPT4AFunc
 		/// </summary>
 		public static void GenDataF1(string name, string par1, int num, int len1, int len2, int p, int r)
 		{
-			xPT4TaskMakerNET.xPT4TaskMakerNET.DataN(PABCSystem.df(par1 + "_", num) + " = ", p, 0, num + 1, len1);
-			xPT4TaskMakerNET.xPT4TaskMakerNET.ResultN(PABCSystem.df(name + "(" + par1 + "_", num) + ") = ", r, 0, num + 1, len2);
+			PT4.TaskMaker.DataN(PABCSystem.df(par1 + "_", num) + " = ", p, 0, num + 1, len1);
+			PT4.TaskMaker.ResultN(PABCSystem.df(name + "(" + par1 + "_", num) + ") = ", r, 0, num + 1, len2);
 			
 		}
 		public static void GenDataF1(string name, string par1, int num, int len1, int len2, double p, double r)
 		{
-			xPT4TaskMakerNET.xPT4TaskMakerNET.DataR(PABCSystem.df(par1 + "_", num) + " = ", p, 0, num + 1, len1);
-			xPT4TaskMakerNET.xPT4TaskMakerNET.ResultR(PABCSystem.df(name + "(" + par1 + "_", num) + ") = ", r, 0, num + 1, len2);
+			PT4.TaskMaker.DataR(PABCSystem.df(par1 + "_", num) + " = ", p, 0, num + 1, len1);
+			PT4.TaskMaker.ResultR(PABCSystem.df(name + "(" + par1 + "_", num) + ") = ", r, 0, num + 1, len2);
 			
 		}
 		/// <summary>
@@ -70,8 +70,8 @@ namespace xPT4AFunc
 		/// </summary>
 		public static void GenDataB(string name, string par1, int num, int len, int p, bool r)
 		{
-			xPT4TaskMakerNET.xPT4TaskMakerNET.DataN(PABCSystem.df(par1 + "_", num) + " = ", p, 0, num, len);
-			xPT4TaskMakerNET.xPT4TaskMakerNET.ResultB(PABCSystem.df(name + "(" + par1 + "_", num) + ") = ", r, 0, num);
+			PT4.TaskMaker.DataN(PABCSystem.df(par1 + "_", num) + " = ", p, 0, num, len);
+			PT4.TaskMaker.ResultB(PABCSystem.df(name + "(" + par1 + "_", num) + ") = ", r, 0, num);
 			
 		}
 		/// <summary>
@@ -80,23 +80,23 @@ namespace xPT4AFunc
 		/// </summary>
 		public static void GenDataB3(string name, string par1, string par2, string par3, int num, int len, int p1, int p2, int p3, bool r)
 		{
-			xPT4TaskMakerNET.xPT4TaskMakerNET.DataN(PABCSystem.df(par1 + "_", num) + " = ", p1, 100, num + 1, len);
-			xPT4TaskMakerNET.xPT4TaskMakerNET.DataN(PABCSystem.df(par2 + "_", num) + " = ", p2, 0, num + 1, len);
-			xPT4TaskMakerNET.xPT4TaskMakerNET.DataN(PABCSystem.df(par3 + "_", num) + " = ", p3, 200, num + 1, len);
-			xPT4TaskMakerNET.xPT4TaskMakerNET.ResultB(PABCSystem.df(PABCSystem.df(PABCSystem.df(name + "(" + par1 + "_", num) + ", " + par2 + "_", num) + ", " + par3 + "_", num) + ") = ", r, 0, num + 1);
+			PT4.TaskMaker.DataN(PABCSystem.df(par1 + "_", num) + " = ", p1, 100, num + 1, len);
+			PT4.TaskMaker.DataN(PABCSystem.df(par2 + "_", num) + " = ", p2, 0, num + 1, len);
+			PT4.TaskMaker.DataN(PABCSystem.df(par3 + "_", num) + " = ", p3, 200, num + 1, len);
+			PT4.TaskMaker.ResultB(PABCSystem.df(PABCSystem.df(PABCSystem.df(name + "(" + par1 + "_", num) + ", " + par2 + "_", num) + ", " + par3 + "_", num) + ") = ", r, 0, num + 1);
 			
 		}
 		
 		public static void NewTask(string s)
 		{
-			xPT4TaskMakerNET.xPT4TaskMakerNET.CreateTask();
-			xPT4TaskMakerNET.xPT4TaskMakerNET.TaskText(s);
+			PT4.TaskMaker.CreateTask();
+			PT4.TaskMaker.TaskText(s);
 			
 		}
 		public static void NewTask(int key, string s)
 		{
-			xPT4TaskMakerNET.xPT4TaskMakerNET.CreateTask(key, "");
-			xPT4TaskMakerNET.xPT4TaskMakerNET.TaskText(s);
+			PT4.TaskMaker.CreateTask(key, "");
+			PT4.TaskMaker.TaskText(s);
 			
 		}
 		public static void TaskA01()
@@ -119,7 +119,7 @@ namespace xPT4AFunc
 				GenDataF("SumRange", "A", "B", i, A, B, PABCSystem.Range(A, B).Sum());
 			}
 			// This count matches the three sets of values produced by the loop above.
-			xPT4TaskMakerNET.xPT4TaskMakerNET.SetTestCount(3);
+			PT4.TaskMaker.SetTestCount(3);
 			
 		}
 	}

@@ -1,10 +1,10 @@
 using System;
 using System.Windows.Forms;
 
-using AT;
-
 namespace xPT4AFunc
 {
+  using PABCSystem = PABCSystem.PABCSystem;
+
   public partial class xPT4AFunc
   {
     #region - TASKS -
@@ -42,7 +42,7 @@ namespace xPT4AFunc
 
 
       // This count matches m, so both must change together.
-      xPT4TaskMakerNET.xPT4TaskMakerNET.SetTestCount(3);
+      PT4.TaskMaker.SetTestCount(3);
     } // TaskA16
 
 

@@ -23,6 +23,10 @@ namespace PABCSystem
         /// <summary>Nearest integer, halves away from zero.</summary>
         public static int Round(double x) => (int)Math.Round(x, MidpointRounding.AwayFromZero);
         public static int Sign(double x) => Math.Sign(x);
+        public static bool Odd(int x) => x % 2 != 0;
+        public static int Abs(int x) => Math.Abs(x);
+        /// <summary>True when x lies in a..b, both ends included.</summary>
+        public static bool Between(int x, int a, int b) => a <= x && x <= b;
         public static string df(string s, int n) => s + n;
         public static IEnumerable<int> Range(int a, int b) => Enumerable.Range(a, Math.Max(b - a + 1, 0));
 
@@ -63,5 +67,17 @@ namespace PABCSystem
         /// <summary>Repetition: the elements of a, n times over.</summary>
         public static T[] dt<T>(this IEnumerable<T> a, int n) => Enumerable.Repeat(a, n).SelectMany(x => x).ToArray();
         public static T[] dt<T>(this int n, IEnumerable<T> a) => a.dt(n);
+    }
+
+    /// <summary>
+    /// Odd, Abs and Between called as x.Odd(), x.Abs().Between(a, b). They stand in a class of their
+    /// own: `using static PABCSystem.PABCSystem;` does not make extension methods callable as Odd(x),
+    /// and one class cannot hold a plain and an extension method of the same signature.
+    /// </summary>
+    public static class PABCSystemExtensions
+    {
+        public static bool Odd(this int x) => PABCSystem.Odd(x);
+        public static int Abs(this int x) => PABCSystem.Abs(x);
+        public static bool Between(this int x, int a, int b) => PABCSystem.Between(x, a, b);
     }
 }
