@@ -8,7 +8,6 @@ namespace xPT4ArrObj
 {
 	public partial class xPT4ArrObj
 	{
-		public static string topic;
 
 		public static void Taska14()
 		{

@@ -2,7 +2,7 @@ using System.Windows.Forms;
 
 namespace xPT4ArrObj
 {
-	public class xPT4ArrObj
+	public partial class xPT4ArrObj
 	{
 		public static string GetContinent ( ABCDatabases.Country objRefRef1C38 )
 		{

@@ -2,9 +2,7 @@ using System; // to be able use integer types and so on
 using System.Net; // Not empty using section required by PABC.NET!!!
 using System.IO; // Not empty using section required by PABC.NET!!!
 using System.Windows.Forms;
-using PT4ABC;
 using System.Collections.Generic; // to be able to use List
-using xPT4MakerNetX.VAs;
 using ABCDatabases;
 using System.Linq;
 using System.Numerics;
@@ -12,10 +10,6 @@ namespace xPT4ArrObj
 {
 	public partial class xPT4ArrObj
 	{
-		/// <summary>
-		/// This is passed to NewTask when Taska03 runs, so it has to be set before then.
-		/// </summary>
-		public static string topic;
 		
 		/*
 		 * СБорка фрагментов кода

@@ -7,7 +7,6 @@ namespace xPT4ArrObj
 {
     public partial class xPT4ArrObj
     {
-        public static string topic;
         
         // Задача А04: Из массива ABCDatabases.Pupil выбрать объекты по условию с параметрами C_1 и C_2, и вывести их атрибуты в строковом виде
         public static void Taska04()

@@ -5,7 +5,6 @@ namespace xPT4ArrObj
 {
 public partial class xPT4ArrObj
 {
-    public static string topic;
 
     /// <summary>
     /// Each inner array becomes one line of the description, character by character through

@@ -6,9 +6,8 @@ using System.Linq;
 
 namespace xPT4ArrObj
 {
-public class xPT4ArrObj
+public partial class xPT4ArrObj
     {
-        public static string topic;
         public static void Taska07()
         {
             int c1 = 0, c2 = 0, h1 = 0, h2 = 0;

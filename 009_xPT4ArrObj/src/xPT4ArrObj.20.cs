@@ -7,12 +7,8 @@ using static PABCSystem.PABCSystem;
 
 namespace xPT4ArrObj
 {
-    public class xPT4ArrObj
+    public partial class xPT4ArrObj
     {
-        /// <summary>
-        /// Read by Taska08 when it creates the task, so it must be set before the call.
-        /// </summary>
-        public static string topic;
 
         /// <summary>
         /// Builds one task. It draws bounds until each average has its randomly chosen sign, then

@@ -3,7 +3,6 @@ using System.Linq;
 using ABCDatabases;
 
 using xPT4MakerNetX;
-using k=xPT4MakerNetX.__TOTr__;
 using T1 = System.Int32;
 using T2 = System.Int32;
 

@@ -2,15 +2,10 @@ using System;
 using System.Linq;
 using ABCDatabases;
 using xPT4MakerNetX;
-using k = PABCSystem.SystemLibrary;
 namespace xPT4ArrObj
 {
-    public class xPT4ArrObj
+    public partial class xPT4ArrObj
     {
-        /// <summary>
-        /// Set this before Taska11 runs, because NewTask reads it when the task is created.
-        /// </summary>
-        public static string topic;
         /// <summary>
         /// Builds one exercise: it draws a height C, shows it as input, and expects the number and
         /// names of pupils with that height.

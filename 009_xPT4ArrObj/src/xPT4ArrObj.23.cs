@@ -5,9 +5,8 @@ using xPT4MakerNetX; using k = xPT4MakerNetX.pt;
 
 namespace xPT4ArrObj
 {
-  public class xPT4ArrObj
+  public partial class xPT4ArrObj
   {
-    public static string topic;
     
     public static void Taska12()
     {

@@ -5,9 +5,8 @@ using static ABCDatabases.ABCDatabases;
 
 namespace xPT4ArrObj
 {
-	public class xPT4ArrObj
+	public partial class xPT4ArrObj
 	{
-		public static string topic = "““ˇiΨjh©²∙æ#→¯4„JFƒ#№≡¦Θ#,♠‼ΣrΘ+⌠·+±₧#▲ʼn4+ⁿ≥฿≥ESχ#²╬⌡@∙☺σ²Z#‑εt¦(⁷╣τ┤#─φ⌡#┌ⁿ%+┴½╗%±░♠ʼnˋ┤▓Ω┤ε⌡#┤→²─⌡@↓┌¼=£╖╣α÷§¼╕Ζ⌡#┘÷φ+Æⁿⁿв▐²→n╚→+_+±§←191⌡#ρ§⌐ⁿ¢j0ʼnˋεα#┤4Æƒ▪⌐n½¡₧#Σε$√σ≥¿≤n¶ς⌡#Σt¦ⁿ┘Æ▌]2ʼn←☺♥}♠Θ↕σΘ╚Ω➨♥π×!!#(|♀⁂⁇≤pd©¿≡ⁿ☺ⁿħ↨↨î);†[⁇πæ∟kAΘ¶◄ⁿŮω↨⁇!hd┘@#¶0♫ⁿα$⁇#WW!Yo★πâ╗↨↨ⸯ///n♪-NↁK℟↑Ài}¿ⁿ││℗§ⁿ⁇⁇l│,≈↑│œψ≈⁀⁀⁒⁄「➚←ⁿ→ΘɈ±÷⁇ⁿ↔☺¥∫≥∫-╬L↕∟¼X₧Ωⁿ☺⁇⁇┐℟└↑↑ˇⁿⁿ↓↓⁇~≤Ɇ≤ⁿ♦ⁿ»W¢=ⁿⁿP╪┘«₧±∩⌡∏`ª═ⁿ∩¢№⅛ⁿⁿ+s±{U≡≥!±Θʼnⁿʼ3♀üⁿ♂ⁿρ♥♂r♂○>ƒ☼ⁿ₧≤ª⁇☺`♫¯⁇⁇⁇◘¿╫≥pšⁿƒ↕aúⁿ-›ⁿ≤Θΰ₧Ω^ˇ◘™Ç♂↑¯ⁿⁿ◘««øⁿⁿⁿ♂ⁿVø%。, SELVORIA, ЮРИЙ, ♫⌠";
 
 		private static readonly byte[][] taskLines =
 		{

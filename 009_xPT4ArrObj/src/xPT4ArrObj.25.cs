@@ -8,13 +8,8 @@ namespace xPT4ArrObj
     using k = global::k.PABCSystem;
 
     [Task]
-    public class xPT4ArrObj
+    public partial class xPT4ArrObj
     {
-        /// <summary>
-        /// This value is passed to NewTask for every task in the class and is not assigned in this
-        /// file.
-        /// </summary>
-        public static string topic;
 
         /// <summary>
         /// Builds the task: it draws the height limit c and the cap count, loads the pupils, and

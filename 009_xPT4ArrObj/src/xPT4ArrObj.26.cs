@@ -1,14 +1,12 @@
 using ABCDatabases;
-using PT4;
 using xPT4MakerNetX;
 using static xPT4MakerNetX.pt;
 using System.Linq;
 
 namespace xPT4ArrObj
 {
-    public class xPT4ArrObj
+    public partial class xPT4ArrObj
     {
-        public static string topic = "";
         public static void Taska16()
         {
             NewTask(46, topic, @"Одним прекрасным днем ты оказался на игровой площадке, в которой происходит водное поло.

@@ -13,10 +13,6 @@ namespace xPT4ArrObj
 {
     public partial class xPT4ArrObj
     {
-        /// <summary>
-        /// Passed unchanged to NewTask in Taska19, so it should be set before that method runs.
-        /// </summary>
-        public static string topic;
 
         /// <summary>
         /// Turned into the task text by BuildTaska19Text, code by code in order, so any change here

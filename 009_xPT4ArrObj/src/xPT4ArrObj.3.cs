@@ -6,9 +6,8 @@ using static xPT4MakerNetX.xPT4MakerNetX;
 namespace xPT4ArrObj
 {
     [PT4]
-    public class xPT4ArrObj
+    public partial class xPT4ArrObj
     {
-        public static string? topic1;
         public static void Task23()
         {
             pt.NewTask(46, topic1, "");

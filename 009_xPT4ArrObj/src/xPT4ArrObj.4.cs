@@ -5,9 +5,8 @@ using xPT4MakerNetX;
 
 namespace xPT4ArrObj
 {
-    public class xPT4ArrObj
+    public partial class xPT4ArrObj
     {
-		public static string topic1;
 
 		public static void Task24()
 		{

@@ -7,7 +7,6 @@ namespace xPT4ArrObj
 {
     public partial class xPT4ArrObj
     {
-        public static string topic1;
         public static void Task25()
         {
             ag ag_object = new ag();

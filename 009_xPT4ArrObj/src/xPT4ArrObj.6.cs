@@ -9,7 +9,6 @@ namespace xPT4ArrObj
 {
 	public partial class xPT4ArrObj
 	{
-		public static String topic1;
 		public static void Task26()
 		{
 		var codes = new int[] {

@@ -9,7 +9,6 @@ namespace xPT4ArrObj
 {
 	public partial class xPT4ArrObj
 	{
-		public static string topic1;
 		/// <summary>
 		/// Builds one exercise: shows a random population range and expects one line per continent,
 		/// with its count of selected countries, in name order.

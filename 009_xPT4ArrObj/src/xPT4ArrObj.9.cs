@@ -1,9 +1,4 @@
 using System;
-using MathLib;
-using ABCLib;
-using KeyvalueStructureLib;
-using WinFormsLib;
-using KeyvalueLib;
 using ABCDatabases;
 using System.Numerics;
 

@@ -6,9 +6,8 @@ using System.Drawing.Drawing2D;
 namespace xPT4ArrObj
 {
 	[System.Runtime.InteropServices.ComVisibleAttribute(true)]
-	public class xPT4ArrObj
+	public partial class xPT4ArrObj
 	{
-		public static string topic1, topic;
 		public static void jr()
 		{
 		}

@@ -9,7 +9,6 @@ namespace xPT4ArrObj
 {
     public partial class xPT4ArrObj
     {
-        public static string topic;
 
         public static void Taska10()
         {
