@@ -88,7 +88,7 @@ namespace xPT4ArrObj
                 // DefaultIfEmpty turns an empty selection into a single 0, so Average returns 0
                 // instead of throwing. Each range is half-open, [c1, c2), so c1 >= c2 is always
                 // empty: c1 = 7, c2 = 7 gives an average of 0.
-                a1 = pupils.Where(c => c1 <= c.Height && c.Height < c2).Select(c => c.Height).DefaultIfEmpty().Average();
+                a1 = pupils.Where(c => c1 <= c.Cls && c.Cls < c2).Select(c => c.Height).DefaultIfEmpty().Average();
                 // Average runs the query at once, so the lambdas read the bounds drawn in this
                 // pass. With h1 = 180 and h2 = 170 nothing is selected and a2 is 0.
                 a2 = pupils.Where(c => h1 <= c.Height && c.Height < h2).Select(c => c.Height).DefaultIfEmpty().Average();

@@ -18,19 +18,19 @@ namespace xPT4ArrObj
 		public T2 c2;
 		
 		/// <summary>
-		/// Strict comparison: a pupil whose height equals c1 is excluded.
+		/// Strict comparison: a pupil whose class equals c1 is excluded.
 		/// </summary>
 		public bool IsAboveC1(ABCDatabases.Pupil i)
 {
-	return i.Height  > c1;
+	return i.Cls  > c1;
 }
 
 /// <summary>
-/// Strict comparison: a pupil whose height equals c2 is excluded.
+/// Strict comparison: a pupil whose class equals c2 is excluded.
 /// </summary>
 public bool IsBelowC2(ABCDatabases.Pupil i)
 {
-	return i.Height  < c2;
+	return i.Cls  < c2;
 }
 
 
@@ -70,17 +70,18 @@ public static int SelectHeightForMin(ABCDatabases.Pupil i) {
 
 			// c1 and c2 are drawn separately, so c1 may be greater than, equal to or less than c2.
 			// Both must be set before the queries below run.
-			tt.c1 = pt.Random(5, 11);
-			tt.c2 = pt.Random(5, 11);
+			tt.c1 = pt.Random(5, 10);
+			tt.c2 = pt.Random(6, 11);
 
-      // Max() throws InvalidOperationException if no pupil is strictly taller than c1, so the
-      // bound must stay below the tallest height. For heights 150, 160, 170 and c1 = 155, a1 =
-      // 170. Max() runs the query at once, so c1 is read here, and later changes to tt.c1 do not
+      // Max() throws InvalidOperationException if no pupil's class is above c1, so c1 is drawn
+      // below the last class 11. For c1 = 9, a1 is the tallest height in classes 10 and 11.
+      // Max() runs the query at once, so c1 is read here, and later changes to tt.c1 do not
       // alter a1.
       a1 = p.Where(tt.IsAboveC1).Select<ABCDatabases.Pupil, int>(SelectHeightForMax).Max();
 
-      // Min() likewise throws if no pupil is strictly shorter than c2. For heights 150, 160, 170
-      // and c2 = 165, a2 = 150. The two filters are independent, so one pupil may count for both
+      // Min() likewise throws if no pupil's class is below c2, so c2 is drawn above the first
+      // class 5. For c2 = 7, a2 is the shortest height in classes 5 and 6. The two filters are
+      // independent, so one pupil may count for both
       // answers.
       a2 = p.Where(tt.IsBelowC2).Select<ABCDatabases.Pupil, int>(SelectHeightForMin).Min();
 

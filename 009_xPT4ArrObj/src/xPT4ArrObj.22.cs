@@ -29,7 +29,7 @@ k.PABCSystem.ChrAnsi(176).ToString() + k.PABCSystem.ChrAnsi(175) + k.PABCSystem.
             Pupil[] p = ABCDatabases.ABCDatabases.GetPupils();
             // C must equal a Height value exactly to match any pupil, so changing this range
             // changes how often the answer is empty.
-            c1 = pt.Random(5, 11);
+            c1 = pt.Random(150, 210);
             pt.SetWidth(2);
             pt.Data("C = ", c1);
 // Every pupil kept by Where has the same height, so the stable OrderBy leaves them in database

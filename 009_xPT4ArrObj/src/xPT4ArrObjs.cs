@@ -57,14 +57,14 @@ namespace xPT4ArrObj
                 // --- Ответ ---
                 ans1 =
                     (from p in ar
-                        where (p.Height > 150) && (p.Height < 210)
+                        where (p.Height > h1) && (p.Height < h2)
                         select p.Height).DefaultIfEmpty().Min();
 
                 // With DefaultIfEmpty, Min and Max give 0 rather than throwing when no height
                 // passes the filter.
                 ans2 =
                     (from p in ar
-                        where (p.Height > 210) && (p.Height < 210)
+                        where (p.Cls > c1) && (p.Cls < c2)
                         select p.Height).DefaultIfEmpty().Max();
             }
 
