@@ -2,15 +2,10 @@ using System;
 using System.Linq;
 using ABCDatabases;
 using xPT4MakerNetX;
-using k = PABCSystem.SystemLibrary;
 namespace xPT4ArrObj
 {
-    public class xPT4ArrObj
+    public partial class xPT4ArrObj
     {
-        /// <summary>
-        /// Set this before Taska11 runs, because NewTask reads it when the task is created.
-        /// </summary>
-        public static string topic;
         /// <summary>
         /// Builds one exercise: it draws a height C, shows it as input, and expects the number and
         /// names of pupils with that height.
@@ -34,7 +29,7 @@ k.PABCSystem.ChrAnsi(176).ToString() + k.PABCSystem.ChrAnsi(175) + k.PABCSystem.
             Pupil[] p = ABCDatabases.ABCDatabases.GetPupils();
             // C must equal a Height value exactly to match any pupil, so changing this range
             // changes how often the answer is empty.
-            c1 = pt.Random(5, 11);
+            c1 = pt.Random(150, 210);
             pt.SetWidth(2);
             pt.Data("C = ", c1);
 // Every pupil kept by Where has the same height, so the stable OrderBy leaves them in database
