@@ -20,5 +20,8 @@ static class Host
         return pt.Runs.ToList();
     }
 
+    /// <summary>Theory data: the task numbers 1 to count, as the host passes them.</summary>
+    public static IEnumerable<object[]> Tasks(int count) => Enumerable.Range(1, count).Select(n => new object[] { n.ToString() });
+
     public static T[] Values<T>(this List<Item> line) => line.Select(item => (T)item.Value).ToArray();
 }

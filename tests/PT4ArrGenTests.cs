@@ -7,21 +7,7 @@ using Group = PT4ArrGen.PT4ArrGen;
 public class PT4ArrGenTests
 {
     [Theory]
-    [InlineData("1")]
-    [InlineData("2")]
-    [InlineData("3")]
-    [InlineData("4")]
-    [InlineData("5")]
-    [InlineData("6")]
-    [InlineData("7")]
-    [InlineData("8")]
-    [InlineData("9")]
-    [InlineData("10")]
-    [InlineData("11")]
-    [InlineData("12")]
-    [InlineData("13")]
-    [InlineData("14")]
-    [InlineData("15")]
+    [MemberData(nameof(Host.Tasks), 15, MemberType = typeof(Host))]
     public void EachResultIsWhatTheTaskRuleGivesForItsData(string task)
     {
         foreach (var run in Host.Run(Group.inittaskgroup, Group.activate, task))

@@ -6,16 +6,7 @@ using Group = xPT4ArrFind.xPT4ArrFind;
 public class XPT4ArrFindTests
 {
     [Theory]
-    [InlineData("1")]
-    [InlineData("2")]
-    [InlineData("3")]
-    [InlineData("4")]
-    [InlineData("5")]
-    [InlineData("6")]
-    [InlineData("7")]
-    [InlineData("8")]
-    [InlineData("9")]
-    [InlineData("10")]
+    [MemberData(nameof(Host.Tasks), 10, MemberType = typeof(Host))]
     public void EachResultIsWhatTheTaskRuleGivesForItsData(string task)
     {
         var runs = Host.Run(Group.inittaskgroup, Group.activate, task);

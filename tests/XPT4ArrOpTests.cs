@@ -5,14 +5,7 @@ using Group = xPT4ArrOp.xPT4ArrOp;
 public class XPT4ArrOpTests
 {
     [Theory]
-    [InlineData("1")]
-    [InlineData("2")]
-    [InlineData("3")]
-    [InlineData("4")]
-    [InlineData("5")]
-    [InlineData("6")]
-    [InlineData("7")]
-    [InlineData("8")]
+    [MemberData(nameof(Host.Tasks), 8, MemberType = typeof(Host))]
     public void EachResultIsWhatTheTaskRuleGivesForItsData(string task)
     {
         foreach (var run in Host.Run(Group.inittaskgroup, Group.activate, task))
