@@ -61,9 +61,9 @@ namespace PT4LinqXml
             XDocument ans = NewDoc(new XElement(p + "stations",
 
                                     from r in R group r by r.brand into r1 
-                                    orderby r1.Key descending select new XElement(p + "b" + r1.Key,
+                                    orderby r1.Key descending select new XElement(p + ("b" + r1.Key),
                                         from r2 in r1 group r2 by r2.price into r21 
-                                        orderby r21.Key descending select new XElement(p + "p" + r21.Key, 
+                                        orderby r21.Key descending select new XElement(p + ("p" + r21.Key), 
                                             from r3 in r21 orderby r3.street, r3.company
                                             select new XElement(p + "info", 
                                             new XAttribute("street", r3.street), 
@@ -132,7 +132,7 @@ namespace PT4LinqXml
                                     select new XElement(p + g.Key, 
                                         from r1 in g group r1 by r1.brand into g1 orderby g1.Key
                                         let min = g1.Min(e => e.price)
-                                        select new XElement(p + "b" + g1.Key,
+                                        select new XElement(p + ("b" + g1.Key),
                                             from r2 in g1 where r2.price == min orderby r2.company
                                             select new XElement(p + "min-price",
                                                 new XAttribute("company", r2.company), r2.price)))));
@@ -211,7 +211,7 @@ namespace PT4LinqXml
                                     p + g.Key,
                                     new XAttribute("brand-count", g.Count()),
                                     from r in g orderby r.brand
-                                    select new XElement(p + "b" + r.brand, new XAttribute("price", r.price)))));
+                                    select new XElement(p + ("b" + r.brand), new XAttribute("price", r.price)))));
             } while (ans.Root.Elements().Count() == 0);
             DataS("Имя XML-документа: ", fn, 0, 1);
             ans.Save(fn);
@@ -271,7 +271,7 @@ namespace PT4LinqXml
                 // order on each street element follows this ascending sequence.
                 var brand=from br in Enumerable.Range(0,3) select 92+br*3;
                 doc = NewDoc(new XElement(p + "stations",
-                    from r in R select new XElement(p+"brand"+r.brand,new XElement(p+"company",
+                    from r in R select new XElement(p+("brand"+r.brand),new XElement(p+"company",
                         new XAttribute("station",r.street+"_"+r.company),
                         new XAttribute("price",r.price)))));   
                 ans = NewDoc(new XElement(p + "stations",
@@ -356,7 +356,7 @@ namespace PT4LinqXml
                                             let count=gg1.Count()
                                             let price=count>0 ? gg1.Sum(e=>e.price)/count : 0
                                             select new XElement(
-                                                p + "brand" + br, new XAttribute(
+                                                p + ("brand" + br), new XAttribute(
                                         "station-count", count), price))));
             } while (LongDoc(doc) || LongDoc(ans));
             DataS("Имя XML-документа: ", fn, 0, 1);
