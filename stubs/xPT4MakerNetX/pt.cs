@@ -87,6 +87,8 @@ namespace xPT4MakerNetX
                     run.Error = e.InnerException;
                     break;
                 }
+                if (run.Borrowed != null)
+                    break; // a borrowed task is the other group's to run
             }
         }
 
