@@ -45,7 +45,7 @@ namespace TaskHost
                     Console.WriteLine($"== Task {S} ({run.Task}), test {run.Test}" + (run.Topic == null ? "" : $", topic \"{run.Topic}\""));
                     if (run.Borrowed != null)
                         Console.WriteLine($"task {run.Borrowed}, borrowed");
-                    foreach (var line in run.Text.Split(new[] { "\r\n", "\r", "\n" }, StringSplitOptions.RemoveEmptyEntries))
+                    foreach (var line in run.Text == "" ? new string[0] : run.Text.Split(new[] { "\r\n", "\r", "\n" }, StringSplitOptions.None))
                         Console.WriteLine("  " + line);
                     foreach (var line in run.Data)
                         Console.WriteLine("Data:   " + Format(line));
