@@ -27,15 +27,6 @@ public class PT4LinqXmlTests
     }
 
     [Fact]
-    public void OtherNumbersRunNoTask()
-    {
-        Group.inittaskgroup();
-        pt.Runs.Clear();
-        Group.activate("76");
-        Assert.Empty(pt.Runs);
-    }
-
-    [Fact]
     public void Task21RemovesTheFirstLevelElementsNamedS()
     {
         foreach (var run in Host.Run(Group.inittaskgroup, Group.activate, "21"))

@@ -29,10 +29,7 @@ public class XPT4ArrObjTests
     static double Avg(IEnumerable<Pupil> ps) => ps.Select(p => p.Height).DefaultIfEmpty().Average();
 
     [Theory]
-    [InlineData("1")] [InlineData("2")] [InlineData("3")] [InlineData("4")] [InlineData("5")] [InlineData("6")] [InlineData("7")]
-    [InlineData("8")] [InlineData("9")] [InlineData("10")] [InlineData("11")] [InlineData("12")] [InlineData("13")] [InlineData("14")]
-    [InlineData("15")] [InlineData("16")] [InlineData("17")] [InlineData("18")] [InlineData("19")] [InlineData("20")] [InlineData("21")]
-    [InlineData("22")] [InlineData("23")] [InlineData("24")] [InlineData("25")] [InlineData("26")] [InlineData("27")] [InlineData("28")]
+    [MemberData(nameof(Host.Tasks), 28, MemberType = typeof(Host))]
     public void EachResultIsWhatTheTaskRuleGivesForItsData(string task)
     {
         foreach (var r in Host.Run(Group.inittaskgroup, Group.activate, task))
