@@ -19,9 +19,11 @@ public class ProgrammRunnerTests
             RedirectStandardOutput = true,
             StandardOutputEncoding = Encoding.UTF8,
         };
+        start.EnvironmentVariables["LANG"] = "C.UTF-8"; // Mono writes the console in the locale's encoding
+
         using (var process = Process.Start(start))
         {
-            process.StandardInput.Write("x");
+            // Off a terminal Mono's ReadKey returns at once, so no key is written: the runner may have ended already.
             process.StandardInput.Close();
             var output = process.StandardOutput.ReadToEnd();
             process.WaitForExit();
