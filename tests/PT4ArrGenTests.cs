@@ -35,7 +35,7 @@ public class PT4ArrGenTests
         "5" => 5 * (i + 1),
         "6" => 200 - 10 * i,
         "8" => (int)Math.Round(i / 3.0),
-        "9" => (int)Math.Pow(3, i),
+        "9" => 3 * i,
         "10" or "11" or "12" => d[1] + d[2] * i,
         "13" => i % 2 == 0 ? d[1] : -d[1],
         _ => i < 2 ? d[i + 1] : task == "14" ? a[i - 2] + a[i - 1] : a[i - 2] - a[i - 1],

@@ -25,10 +25,8 @@ public class PT4ArrShiftTests
         {
             var a = run.Data[1].Values<double>();
             int n = a.Length, h = n / 2, k = task == "9" ? 0 : (int)run.Data[2][0].Value;
-            // Task9: a[1..h-1], a[0], a[n-1], a[h..n-2]; Taska1: first half rotated right by K, second half left by K.
-            Func<int, double> rule = task == "9"
-                ? j => j < h - 1 ? a[j + 1] : j == h - 1 ? a[0] : j == h ? a[n - 1] : a[j - 1]
-                : j => j < h ? a[(j - k + h) % h] : a[h + (j - h + k) % h];
+            // Task9: the halves swapped; Taska1: the whole array shifted right by K, cyclically.
+            Func<int, double> rule = task == "9" ? j => a[(j + h) % n] : j => a[(j - k + n) % n];
             Assert.Equal(Enumerable.Range(0, n).Select(rule), run.Res[0].Values<double>());
             // Only Taska1's K is shown with width 2.
             Assert.Equal(task == "9" ? new[] { 0, 0 } : new[] { 0, 0, 2 }, run.Data.Select(line => line.Max(item => item.Width)));

@@ -53,4 +53,34 @@ public class PT4LinqXmlTests
             Assert.Equal(expected.ToString(), Doc(run.Res).Root.ToString());
         }
     }
+
+    [Fact]
+    public void Task23RemovesEveryProcessingInstructionAlsoOutsideTheRoot()
+    {
+        // One test in six puts a node before the root, half of them an instruction: 20 passes all but always meet one.
+        for (int pass = 0; pass < 20; pass++)
+            foreach (var run in Host.Run(Group.inittaskgroup, Group.activate, "23"))
+            {
+                var doc = Doc(run.Data);
+                doc.DescendantNodes().OfType<XProcessingInstruction>().Remove();
+                Assert.Equal(doc.ToString(), Doc(run.Res).ToString());
+            }
+    }
+
+    [Fact]
+    public void Task74GroupsStationsByCompanyOverEveryStreet()
+    {
+        foreach (var run in Host.Run(Group.inittaskgroup, Group.activate, "74"))
+        {
+            var data = Doc(run.Data).Root;
+            var ns = data.Name.Namespace;
+            // <brand92 station="street_company" price="..." />, as the task text shows it.
+            var r = data.Elements().Select(e => new { b = e.Name.LocalName, s = ((string)e.Attribute("station")).Split('_'), p = (int)e.Attribute("price") });
+            var streets = r.Select(e => e.s[0]).Distinct().OrderBy(s => s);
+            var expected = new XElement(ns + "stations", r.GroupBy(e => e.s[1]).OrderBy(g => g.Key).Select(g =>
+                new XElement(ns + g.Key, streets.Select(s => new XElement(ns + s, new[] { 92, 95, 98 }.Select(b =>
+                    new XAttribute("brand" + b, g.Where(e => e.s[0] == s && e.b == "brand" + b).Select(e => e.p).FirstOrDefault())))))));
+            Assert.Equal(expected.ToString(), Doc(run.Res).Root.ToString());
+        }
+    }
 }

@@ -26,7 +26,7 @@ public class XPT4AFuncTests
         ["10"] = p => new[] { B(p.Distinct().Count() < 3) },
         ["11"] = p => new[] { B(p.Distinct().Count() == 3) },
         ["12"] = p => new double[] { (int)p[0] / 10 },
-        ["13"] = p => new double[] { (int)p[0] / 10 % 10 },
+        ["13"] = p => new double[] { (int)p[0] / 10 % 10 + p[0] % 10 },
         ["14"] = p => new[] { p[0] * 3.14 / 180 },
         ["16"] = p => new[] { p[0] * 0.9144 },
         ["17"] = p => new[] { p[0] / 0.9144 },
@@ -34,8 +34,8 @@ public class XPT4AFuncTests
         ["19"] = p => new double[] { (int)p[0] / 10, p[0] % 10 },
         ["20"] = p => new[] { p[2], p[0], p[1] },
         ["21"] = p => new[] { p[1], p[2], p[0] },
-        ["22"] = p => new double[] { (int)p[0] / (int)p[1], p[0] % p[1] },
-        ["23"] = p => new[] { p.Min(), p.Max() },
+        ["22"] = p => new[] { Math.Round(p[0] / p[1], (int)p[2]) },
+        ["23"] = p => new[] { p.Min() },
     };
 
     public static IEnumerable<object[]> Tasks => Rules.Keys.Select(task => new object[] { task });

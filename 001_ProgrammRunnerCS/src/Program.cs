@@ -14,7 +14,7 @@ namespace ProgrammRunnerCS
 
             for (var i = programArgCount; i < args.Length; i++)
             {
-                programArgs[i - programArgCount] = args[i];
+                programArgs[i - programArgCount] = "\"" + args[i].Replace("\"", "\\\"") + "\"";
             }
 
             var startInfo = new ProcessStartInfo

@@ -12,8 +12,8 @@ namespace PT4ArrGen
 	PT4MakerNetX.pt.NewTask(46, "Даны целые положительные N<15, X, Y\r" + "Получить массив из N элементов, каждый элемент которого 3*i");
 			int N = PT4MakerNetX.pt.Random(5,15);
 			PT4MakerNetX.pt.Data("N = ",N);
-			// Expected answer is built by ArrGen from count N, the value 1 and fw.
-			PT4MakerNetX.pt.Res(PABCSystem.PABCSystem.ArrGen<int>(N,1,fw));
+			// Expected answer is built by ArrGen from count N and fw, applied to each index from 0.
+			PT4MakerNetX.pt.Res(PABCSystem.PABCSystem.ArrGen<int>(N,fw));
 			PT4MakerNetX.pt.SetTestCount(5);
 		}
 		

@@ -32,9 +32,9 @@ namespace PT4ArrShift
             var a = ArrRandomReal(n, -9.0, 9.0);
             pt.Data("N = ", n);
             pt.Data(a);
-            var l1 = a.Skip(1).Take(n / 2 - 1).ToArray();
-            var l2 = new double[] { a[0], a.Last() };
-            pt.Res(l1.Concat(l2).Concat(a.Skip(n / 2).Take(n / 2 - 1)));
+            var l1 = a.Skip(n / 2).ToArray();
+            var l2 = a.Take(n / 2).ToArray();
+            pt.Res(l1.Concat(l2));
         }
         public static void Taska1()
         {
@@ -50,7 +50,7 @@ namespace PT4ArrShift
             xPT4MakerNetX.xPT4MakerNetX.SetWidth(2);
             pt.Data("K = ", k);
             xPT4MakerNetX.xPT4MakerNetX.SetWidth(0);
-            pt.Res(a.Skip(n / 2 - k).Take(k).Concat(a.Take(n / 2 - k)).Concat(a.Skip(n / 2 + k)).Concat(a.Skip(n / 2).Take(k)));
+            pt.Res(a.Skip(n - k).Concat(a.Take(n - k)));
         }
     }
 }

@@ -271,9 +271,9 @@ namespace PT4LinqXml
                 // order on each street element follows this ascending sequence.
                 var brand=from br in Enumerable.Range(0,3) select 92+br*3;
                 doc = NewDoc(new XElement(p + "stations",
-                    from r in R select new XElement(p+("brand"+r.brand),new XElement(p+"company",
+                    from r in R select new XElement(p+("brand"+r.brand),
                         new XAttribute("station",r.street+"_"+r.company),
-                        new XAttribute("price",r.price)))));   
+                        new XAttribute("price",r.price))));   
                 ans = NewDoc(new XElement(p + "stations",
 
                                         from r in R

@@ -160,9 +160,7 @@ Elements({S}) корневого элемента.
 
          DataS("Имя XML-документа: ", x, 0, 1);
 
-         // Starting from Root, processing instructions outside the root element are not collected,
-         // so those remain in the result.
-         xdoc1.Root.DescendantNodes().OfType<XProcessingInstruction>().Remove();  
+         xdoc1.DescendantNodes().OfType<XProcessingInstruction>().Remove();  
                                                                           // Удаляем все
                                                               // инструкции обработки
 

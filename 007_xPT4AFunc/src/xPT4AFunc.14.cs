@@ -36,8 +36,8 @@ namespace xPT4AFunc
 										"(Автор: И." + Environment.NewLine +
 										"Петров)\r" +
 										"");
-									// The loop index i is passed to GenDataF2 as the number of the
-									// data set, so it runs 1 to 3.
+									// The loop index i is the number of the data set, so it runs
+									// 1 to 3.
 									for (int i = 1, last = 3; i <= last; i++)
 									{
 												var n = g.PABCSystem.Random(40, 99);
@@ -45,9 +45,13 @@ namespace xPT4AFunc
 												// the division and remainder away from a zero
 												// divisor.
 												var m = g.PABCSystem.Random(5, 10);
-												// Expected results are n / m and n % m. For example,
-												// 99 and 9 give 11 and 0.
-												GenDataF2("DivMod", "X", "Y", i, n, m, n / m, n % m);
+												var d = g.PABCSystem.Random(1, 4);
+												// Expected result is n / m rounded to d places. For example,
+												// 14, 9 and 3 give 1.556.
+												PT4.TaskMaker.DataR(g.PABCSystem.df("X_", i) + " = ", n, 100, i + 1, 5);
+												PT4.TaskMaker.DataR(g.PABCSystem.df("Y_", i) + " = ", m, 0, i + 1, 5);
+												PT4.TaskMaker.DataN(g.PABCSystem.df("D_", i) + " = ", d, 200, i + 1, 1);
+												PT4.TaskMaker.ResultR(g.PABCSystem.df(g.PABCSystem.df(g.PABCSystem.df("DivMod(X_", i) + ", Y_", i) + ", D_", i) + ") = ", Math.Round((double)n / m, d), 0, i + 1, 7);
 									}
 									
 									// This count must match the three data sets generated above.
@@ -71,10 +75,9 @@ namespace xPT4AFunc
 									{
 												var db = g.PABCSystem.Random(10, 99);
 												var db2 = g.PABCSystem.Random(10, 99);
-												// The expected pair is the smaller value then the
-												// larger. For example, 35 and 20 give 20, 35, and
-												// equal values give the same number twice.
-												GenDataF2("MinMax", "X", "Y", i, db, db2, Math.Min(db, db2), Math.Max(db, db2));
+												// The expected result is the smaller value. For example,
+												// 35 and 20 give 20.
+												GenDataF("Min", "X", "Y", i, db, db2, Math.Min(db, db2));
 									}
 									
 									PT4.TaskMaker.SetTestCount(3);

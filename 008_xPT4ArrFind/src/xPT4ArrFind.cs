@@ -284,17 +284,17 @@ int[] A;
 A = g.PABCSystem.ArrRandom(n, 2, 5);
 switch (task)
 {
-case 1: while (A.Count(x => x == 3) < 2) A = g.PABCSystem.ArrRandom(n, 2, 5); 
+case 0: while (A.Count(x => x == 3) < 2) A = g.PABCSystem.ArrRandom(n, 2, 5); 
 break;
-case 2: while (A.Count(x => x == 3) > 1) A = g.PABCSystem.ArrRandom(n, 2, 5); 
+case 1: while (A.Count(x => x == 3) > 1) A = g.PABCSystem.ArrRandom(n, 2, 5); 
 break;
-case 3: while (A.Count(x => x == 3) > 0) A = g.PABCSystem.ArrRandom(n, 2, 5); 
+case 2: while (A.Count(x => x == 3) > 0) A = g.PABCSystem.ArrRandom(n, 2, 5); 
 break;
 }
 xPT4MakerNetX.pt.Data("N = ", n);
 xPT4MakerNetX.pt.Data(A);
 int k = g.PABCSystem.LastIndexOf(A, 3);
-if (k > -1)
+if (k > 0)
 {
 // The search restarts before the last 3, so k ends on the second 3 from the end, and only that
 // element becomes 4. With a single 3 or none, the array is returned unchanged.

@@ -58,8 +58,7 @@ namespace PABCSystem
         public static int IndexOf(int[] a, int x) => Array.IndexOf(a, x);
         public static int IndexOf(int[] a, int x, int start) => Array.IndexOf(a, x, start);
         public static int LastIndexOf(int[] a, int x) => Array.LastIndexOf(a, x);
-        /// <summary>Searches backwards from start; a start before the array finds nothing.</summary>
-        public static int LastIndexOf(int[] a, int x, int start) => start < 0 ? -1 : Array.LastIndexOf(a, x, start);
+        public static int LastIndexOf(int[] a, int x, int start) => Array.LastIndexOf(a, x, start);
 
         /// <summary>Concatenation: the elements of a, then those of b.</summary>
         public static T[] ds<T>(this IEnumerable<T> a, IEnumerable<T> b) => a.Concat(b).ToArray();
