@@ -41,14 +41,17 @@ public class XPT4ArrObjTests
             {
                 case "1": Assert.Equal(Db.PrintAttributeString(C.Single(c => c.Name == s)), R(r, 0)); break;
                 case "2": Assert.Equal(Db.PrintAttributeString(C.Single(c => c.Capital == s)), R(r, 0)); break;
-                case "3": List(r, new string[0]); break;
+                case "3": List(r, C.Where(c => c.area <= a).Select(Db.PrintAttributeString)); break;
                 case "4": List(r, C.Where(c => c.Continent == s && c.Population > (int)r.Data[0][1].Value).Select(Db.PrintAttributeString)); break;
                 case "5": List(r, C.Where(c => c.Continent == s && h1 <= c.Population && c.Population <= h2).OrderBy(c => c.Population).Select(Db.PrintAttributeString)); break;
                 case "6": List(r, C.Where(c => c.PopulationDensity > a).OrderBy(c => c.Continent).ThenBy(c => c.Capital).Select(Db.PrintAttributeString)); break;
                 case "7": Lines(r, C.Where(c => a <= c.Population && c.Population <= b).GroupBy(c => c.Continent).OrderBy(g => g.Key).Select(g => Tuple.Create(g.Key, g.Count()))); break;
-                case "8": Lines(r, C.GroupBy(c => c.Country).Select(g => Tuple.Create(g.Key, g.Count())).OrderByDescending(t => t.Item2)); break;
+                case "8": Lines(r, C.Where(c => a <= c.Population && c.Population <= b).GroupBy(c => c.Country).Select(g => Tuple.Create(g.Key, g.Count())).OrderByDescending(t => t.Item2).ThenBy(t => t.Item1).Take(10)); break;
                 case "9": Lines(r, C.GroupBy(c => c.area_group).OrderBy(g => g.Key).Select(g => Tuple.Create(g.Key, g.Average(c => c.area)))); break;
-                case "10": Assert.Equal(C.OrderBy(c => c.Continent).Select(Db.PrintAttributeString), r.Res.Select(l => l[0].Value)); break;
+                case "10":
+                    Assert.Contains("курса в бальной системе", r.Text); // the text as written, not recoded
+                    Assert.Equal(C.OrderBy(c => c.Continent).Select(Db.PrintAttributeString), r.Res.Select(l => l[0].Value));
+                    break;
                 case "11": List(r, P.Where(p => p.Height > a).Select(p => p.Surname)); break;
                 case "12": List(r, P.Where(p => p.Height >= a).Select(p => p.Surname + " " + p.Name + ".")); break;
                 case "13": List(r, P.Where(p => a <= p.Cls && p.Cls <= b).Select(Db.PrintAttributeString)); break;
@@ -59,8 +62,7 @@ public class XPT4ArrObjTests
                     Assert.Equal(P.Where(p => p.Cls == b).All(p => p.Height < h2), R(r, 0, 1));
                     break;
                 case "17":
-                    var avg = Avg(P.Where(p => p.Height >= h1 || p.Height == h2));
-                    Assert.Equal(new object[] { avg, avg }, r.Res[0].Select(i => i.Value));
+                    Assert.Equal(new object[] { Avg(P.Where(p => a <= p.Cls && p.Cls <= b)), Avg(P.Where(p => h1 <= p.Height && p.Height <= h2)) }, r.Res[0].Select(i => i.Value));
                     break;
                 case "18":
                     Assert.Equal(new object[] { Avg(P.Where(p => a <= p.Cls && p.Cls < b)), Avg(P.Where(p => h1 <= p.Height && p.Height < h2)) }, r.Res[0].Select(i => i.Value));
@@ -82,7 +84,10 @@ public class XPT4ArrObjTests
                 case "23": List(r, P.Where(p => a <= p.Cls && p.Cls <= b).OrderBy(p => p.Cls).ThenByDescending(p => p.Height).Select(Db.PrintAttributeString)); break;
                 case "24": List(r, P.Where(p => a <= p.Cls && p.Cls <= b).OrderByDescending(p => p.Cls).ThenBy(p => p.Name).Select(Db.PrintAttributeString)); break;
                 case "25": List(r, P.Where(p => p.Height > a).OrderByDescending(p => p.Height).Take(b).Select(Db.PrintAttributeString)); break;
-                case "26": List(r, P.OrderBy(p => p.Height).Take(b).Select(Db.PrintAttributeString)); break;
+                case "26":
+                    Assert.InRange(a, 150, 210); // C is a height, as the task asks
+                    List(r, P.Where(p => p.Height > a).OrderBy(p => p.Height).Take(b).Select(Db.PrintAttributeString));
+                    break;
                 case "27":
                     Func<int, string[]> cls = c => P.Where(p => p.Cls == c).OrderByDescending(p => p.Pid).Take(h1).Select(p => p.Surname + " " + p.Name[0] + "." + p.Patronymic[0]).ToArray();
                     var pairs = cls(a).Zip(cls(b), (x, y) => new[] { x, y }).ToArray();

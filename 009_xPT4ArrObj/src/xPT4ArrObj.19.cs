@@ -51,14 +51,14 @@ public partial class xPT4ArrObj
                 h2 = NetPT.pt.Random(150, 210);
                 // DefaultIfEmpty puts a single 0 in an empty selection, so Average returns 0
                 // instead of throwing. That 0 is what the loop condition tests for.
-                Avghm = Pupils.Where(p => p.Height > h1 ||
-                                    p.Height ==  h1 ||
-                                    p.Height ==  h2 ||
-                                    p.Height == h2).Select(p => p.Height).DefaultIfEmpty().Average();
-                Avgmm = Pupils.Where(p => p.Height > h1 ||
-                                    p.Height == h1 ||
-                                    p.Height == h2 ||
-                                    p.Height == h2).Select(p => p.Height).DefaultIfEmpty().Average();
+                Avghm = Pupils.Where(p => (p.Cls > c1 ||
+                                    p.Cls == c1) &&
+                                    (p.Cls < c2 ||
+                                    p.Cls == c2)).Select(p => p.Height).DefaultIfEmpty().Average();
+                Avgmm = Pupils.Where(p => (p.Height > h1 ||
+                                    p.Height == h1) &&
+                                    (p.Height < h2 ||
+                                    p.Height == h2)).Select(p => p.Height).DefaultIfEmpty().Average();
             }
 
 

@@ -18,7 +18,7 @@ NPC определяет группу из k профессиональных и
 
 NPC намерен определить из них лучшую команду, где все игроки уникально идентифицируют себя. Под идентификацией здесь понимается их фамилия и инициалы. ");
 
-            int c1 = Random(5, 11);
+            int c1 = Random(150, 210);
 
             int k = Random(2, 4);
             // Test 3 draws a larger team size, so that test asks for more pupils than the others.
@@ -34,7 +34,7 @@ NPC намерен определить из них лучшую команду,
             // OrderBy sorts by ascending height and is stable, so pupils of equal height keep
             // their database order.
             var res = pupls.Where(
-                  (Pupil p) => { return true; }
+                  (Pupil p) => { return p.Height > c1; }
               ).OrderBy(
                   (Pupil p) => { return p.Height; }
               ).Take(k)

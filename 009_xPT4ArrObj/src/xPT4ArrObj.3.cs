@@ -14,9 +14,9 @@ namespace xPT4ArrObj
             var countries = ABCDatabases.ABCDatabases.GetCountries();
             var n = xPT4MakerNetX.xPT4MakerNetX.Random(50000, 500000);
             pt.Data($"N = ", n);
-            // Keeps countries whose Language text has at most one character, each turned into its
+            // Keeps countries whose area is at most N square kilometres, each turned into its
             // attribute string.
-            var c = (from a in countries where a.Language.Length <= 1 select js(a)).ToArray();
+            var c = (from a in countries where a.area <= n select js(a)).ToArray();
             pt.SetWidth(2);
             // The match count goes out before the strings themselves.
             pt.Res("", c.Length);
