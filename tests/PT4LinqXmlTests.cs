@@ -57,7 +57,7 @@ public class PT4LinqXmlTests
     [Fact]
     public void Task23RemovesEveryProcessingInstructionAlsoOutsideTheRoot()
     {
-        // One test in six puts a node before the root, half of them an instruction: 20 passes all but always meet one.
+        // One test in three puts a node before the root, half of them an instruction: 20 passes all but always meet one.
         for (int pass = 0; pass < 20; pass++)
             foreach (var run in Host.Run(Group.inittaskgroup, Group.activate, "23"))
             {
