@@ -14,10 +14,9 @@ namespace PT4ArrObj
 		public static string PrintPupil(Pupil t)
 		{
 			string ret = "";
-			var templ = t as Pupil;
 			// The attribute text comes entirely from ABCDatabases; this method adds no formatting
 			// of its own.
-			ret = ABCDatabases.ABCDatabases.PrintAttributeString(templ);
+			ret = ABCDatabases.ABCDatabases.PrintAttributeString(t);
 			return ret;
 		}
     }

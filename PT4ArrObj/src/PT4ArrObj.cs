@@ -6,17 +6,13 @@ namespace PT4ArrObj {
         /// Selector returning the Continent field; a null country throws NullReferenceException.
         /// </summary>
         public static string kc(ABCDatabases.Country country) {
-            string continent="";
-            var current = country;
-            continent=current.Continent;
-            return continent;
+            return country.Continent;
         }
         /// <summary>
         /// Selector used where a function mapping a pair to its int key is expected; returns Item2.
         /// </summary>
         public static int kd(Tuple<string,int> pair) {
-            Tuple<string,int> current=pair;
-            return current.Item2;
+            return pair.Item2;
         }
     }
 }
