@@ -17,14 +17,14 @@ namespace Languages.Pascal
             if (index != 0)
             {
               Languages.Facade.LanguageProvider.Instance.Languages.RemoveAt(index);
-              Languages.Facade.LanguageProvider.Instance.Languages.Insert(0, (Languages.Facade.ILanguage) instance);
+              Languages.Facade.LanguageProvider.Instance.Languages.Insert(0, instance);
             }
             return instance;
           }
         }
         // Reached only when no PascalABCLanguage is in the list.
         Languages.Pascal.PascalABCLanguage pascalAbcLanguage = new Languages.Pascal.PascalABCLanguage();
-        Languages.Facade.LanguageProvider.Instance.Languages.Insert(0, (Languages.Facade.ILanguage) pascalAbcLanguage);
+        Languages.Facade.LanguageProvider.Instance.Languages.Insert(0, pascalAbcLanguage);
         return pascalAbcLanguage;
       }
     }
