@@ -32,9 +32,7 @@ namespace PT4ArrShift
             var a = ArrRandomReal(n, -9.0, 9.0);
             pt.Data("N = ", n);
             pt.Data(a);
-            var l1 = a.Skip(n / 2).ToArray();
-            var l2 = a.Take(n / 2).ToArray();
-            pt.Res(l1.Concat(l2));
+            pt.Res(a.Skip(n / 2).Concat(a.Take(n / 2)));
         }
         public static void Taska1()
         {
