@@ -196,11 +196,11 @@ xPT4MakerNetX.pt.Data(A);
 // A missing value becomes 1000, past any index of an array of 5 to 15 items, so it loses the
 // comparison to a value that is present. If neither 2 nor 5 occurs, both are 1000 and the answer
 // stays 0; otherwise it is whichever of 2 and 5 appears first.
-int a = g.PABCSystem.IndexOf(A, 2); if (a == -1) a = 1000;
-int b = g.PABCSystem.IndexOf(A, 5); if (b == -1) b = 1000;
+int first2 = g.PABCSystem.IndexOf(A, 2); if (first2 == -1) first2 = 1000;
+int first5 = g.PABCSystem.IndexOf(A, 5); if (first5 == -1) first5 = 1000;
 int res = 0;
-if (a < b) res = 2; else
-if (a > b) res = 5;
+if (first2 < first5) res = 2; else
+if (first2 > first5) res = 5;
 xPT4MakerNetX.pt.Res("", res);
 xPT4MakerNetX.pt.SetTestCount(9);
 }
