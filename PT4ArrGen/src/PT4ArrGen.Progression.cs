@@ -8,7 +8,7 @@ namespace PT4ArrGen
     {
         public static void Taska10()
         {
-            var ab = new Анонимный_класс_1();
+            var progression = new ArithmeticProgression();
             var taskLines = new[]
             {
                 new[]
@@ -39,14 +39,14 @@ namespace PT4ArrGen
             var taskText = string.Join("\r", taskLines.Select(codes => new string(codes.Select(code => PABCSystem.ChrAnsi(code)).ToArray())));
             PT4MakerNetX.pt.NewTask(46, taskText);
             var N = PT4MakerNetX.pt.Random(5, 15);
-            ab.a0 = PT4MakerNetX.pt.Random(11, 50);
-            ab.d = PT4MakerNetX.pt.Random(2, 7);
-            // The learner is shown the same N, ab.a0 and ab.d that the expected array is built
+            progression.a0 = PT4MakerNetX.pt.Random(11, 50);
+            progression.d = PT4MakerNetX.pt.Random(2, 7);
+            // The learner is shown the same N, progression.a0 and progression.d that the expected array is built
             // from.
-            PT4MakerNetX.pt.Data("N = ", N, "A_0 = ", ab.a0, "D = ", ab.d);
-            // The expected array is generated only after ab.a0 and ab.d are set, so it uses this
+            PT4MakerNetX.pt.Data("N = ", N, "A_0 = ", progression.a0, "D = ", progression.d);
+            // The expected array is generated only after progression.a0 and progression.d are set, so it uses this
             // run's random values.
-            PT4MakerNetX.pt.Res(PABCSystem.ArrGen<int>(N, ab.dn));
+            PT4MakerNetX.pt.Res(PABCSystem.ArrGen<int>(N, progression.Element));
             // The task is checked on five test runs.
             PT4MakerNetX.pt.SetTestCount(5);
         }

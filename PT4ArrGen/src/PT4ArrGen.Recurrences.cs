@@ -30,7 +30,7 @@ namespace PT4ArrGen
 
         public static void Taska11a()
         {
-            словарь d123 = new словарь();
+            ProgressionStep step = new ProgressionStep();
             // The three Text pieces are joined with carriage returns into a single task text.
             xPT4MakerNetX.pt.NewTask(46,
                 Text(174, 39, 236, 171, 38, 227, 132, 175, 236, 54, 232, 177, 126, 35, 79, 166, 167, 179, 35, 165,
@@ -49,17 +49,17 @@ namespace PT4ArrGen
             );
             int n = xPT4MakerNetX.pt.Random(5, 10);
             int a0 = xPT4MakerNetX.pt.Random(11, 50);
-            d123.d = xPT4MakerNetX.pt.Random(2, 7);
+            step.d = xPT4MakerNetX.pt.Random(2, 7);
             xPT4MakerNetX.pt.Data("N = ", 
                 n, 
                 "A_0 = ",
                 a0,
                 "D = ",
-                d123.d
+                step.d
             );
-            // ArrGen yields n elements. The first is a0, and each later one comes from applying ds
+            // ArrGen yields n elements. The first is a0, and each later one comes from applying Next
             // to the previous element.
-            xPT4MakerNetX.pt.Res(PABCSystem.PABCSystem.ArrGen(n, a0, new Func<int, int>(d123.ds)));
+            xPT4MakerNetX.pt.Res(PABCSystem.PABCSystem.ArrGen(n, a0, new Func<int, int>(step.Next)));
             xPT4MakerNetX.pt.SetTestCount(5);
         }
         public static void Taska12()
