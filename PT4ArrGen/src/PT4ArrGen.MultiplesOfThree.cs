@@ -12,18 +12,17 @@ namespace PT4ArrGen
 	PT4MakerNetX.pt.NewTask(46, "Даны целые положительные N<15, X, Y\r" + "Получить массив из N элементов, каждый элемент которого 3*i");
 			int N = PT4MakerNetX.pt.Random(5,15);
 			PT4MakerNetX.pt.Data("N = ",N);
-			// Expected answer is built by ArrGen from count N and fw, applied to each index from 0.
-			PT4MakerNetX.pt.Res(PABCSystem.PABCSystem.ArrGen<int>(N,fw));
+			// Expected answer is built by ArrGen from count N and Task9Item, applied to each index from 0.
+			PT4MakerNetX.pt.Res(PABCSystem.PABCSystem.ArrGen<int>(N,Task9Item));
 			PT4MakerNetX.pt.SetTestCount(5);
 		}
 		
 		/// <summary>
 		/// Triples its argument, so 4 gives 12.
 		/// </summary>
-		public static int fw(int a)
+		public static int Task9Item(int a)
 		{
-			int i = a;
-			return i*3;
+			return a*3;
 		}
 		
 	}

@@ -53,20 +53,17 @@ namespace PT4ArrGen
             pt.NewTask(46,"" + PABC.ChrAnsi(49) + PABC.ChrAnsi(179) + PABC.ChrAnsi(88) + PABC.ChrAnsi(234) + PABC.ChrAnsi(149) + PABC.ChrAnsi(183) + PABC.ChrAnsi(133) + PABC.ChrAnsi(230) + PABC.ChrAnsi(169) + PABC.ChrAnsi(42) + PABC.ChrAnsi(231) + PABC.ChrAnsi(35) + PABC.ChrAnsi(177) + PABC.ChrAnsi(177) + PABC.ChrAnsi(179) + PABC.ChrAnsi(170) + PABC.ChrAnsi(233) + PABC.ChrAnsi(175) + PABC.ChrAnsi(236) + PABC.ChrAnsi(182) + PABC.ChrAnsi(228) + PABC.ChrAnsi(235) + PABC.ChrAnsi(170) + PABC.ChrAnsi(39) + PABC.ChrAnsi(185) + PABC.ChrAnsi(231) + PABC.ChrAnsi(171) + PABC.ChrAnsi(129) + PABC.ChrAnsi(35) + PABC.ChrAnsi(134) + PABC.ChrAnsi(135) + PABC.ChrAnsi(38) + PABC.ChrAnsi(170) + PABC.ChrAnsi(129) + PABC.ChrAnsi(236) + PABC.ChrAnsi(238) + PABC.ChrAnsi(167) + PABC.ChrAnsi(89) + PABC.ChrAnsi(239) + PABC.ChrAnsi(35) + PABC.ChrAnsi(168) + PABC.ChrAnsi(177) + PABC.ChrAnsi(113) + PABC.ChrAnsi(168) + PABC.ChrAnsi(168) + PABC.ChrAnsi(175) + PABC.ChrAnsi(163) + PABC.ChrAnsi(179) + PABC.ChrAnsi(175)+"\r"+PABC.ChrAnsi(47) + PABC.ChrAnsi(39) + PABC.ChrAnsi(245) + PABC.ChrAnsi(56) + PABC.ChrAnsi(232) + PABC.ChrAnsi(171) + PABC.ChrAnsi(58) + PABC.ChrAnsi(228) + PABC.ChrAnsi(38) + PABC.ChrAnsi(172) + PABC.ChrAnsi(36) + PABC.ChrAnsi(167) + PABC.ChrAnsi(176) + PABC.ChrAnsi(35) + PABC.ChrAnsi(43) + PABC.ChrAnsi(39) + PABC.ChrAnsi(54) + PABC.ChrAnsi(246) + PABC.ChrAnsi(240) + PABC.ChrAnsi(165) + PABC.ChrAnsi(174) + PABC.ChrAnsi(50) + PABC.ChrAnsi(178) + PABC.ChrAnsi(247) + PABC.ChrAnsi(54) + PABC.ChrAnsi(171) + PABC.ChrAnsi(229) + PABC.ChrAnsi(171) + PABC.ChrAnsi(183) + PABC.ChrAnsi(102) + PABC.ChrAnsi(179) + PABC.ChrAnsi(182) + PABC.ChrAnsi(47) + PABC.ChrAnsi(168) + PABC.ChrAnsi(181) + PABC.ChrAnsi(229) + PABC.ChrAnsi(175) + PABC.ChrAnsi(132) + PABC.ChrAnsi(163) + PABC.ChrAnsi(217) + PABC.ChrAnsi(35) + PABC.ChrAnsi(231) + PABC.ChrAnsi(173) + PABC.ChrAnsi(235) + PABC.ChrAnsi(178) + PABC.ChrAnsi(47) + PABC.ChrAnsi(229) + PABC.ChrAnsi(168) + PABC.ChrAnsi(58) + PABC.ChrAnsi(236) + PABC.ChrAnsi(185) + PABC.ChrAnsi(166) + PABC.ChrAnsi(240) + PABC.ChrAnsi(61) + PABC.ChrAnsi(177) + PABC.ChrAnsi(178) + PABC.ChrAnsi(54) + PABC.ChrAnsi(172) + PABC.ChrAnsi(41) + PABC.ChrAnsi(175) + PABC.ChrAnsi(35) + PABC.ChrAnsi(43) + PABC.ChrAnsi(175));
             int N = pt.Random(5,15);
             pt.Data("N = ",N);
-            // ArrGen calls fn once per zero-based index, so N = 5 yields 1, 2, 3, 4, 5.
-            pt.Res(PABC.ArrGen(N, new Func<int, int>(fn)));
+            // ArrGen calls Task2Item once per zero-based index, so N = 5 yields 1, 2, 3, 4, 5.
+            pt.Res(PABC.ArrGen(N, new Func<int, int>(Task2Item)));
             pt.SetTestCount(5);
         }
         
         /// <summary>
         /// Maps the zero-based index a to a + 1, so element values run from 1 to N.
         /// </summary>
-        public static int fn(int a)
+        public static int Task2Item(int a)
         {
-            var i = a;
-            {
-                return i+1;
-            }
+            return a+1;
         }
 
         public static void Task3()
@@ -78,7 +75,7 @@ namespace PT4ArrGen
             pt.Data("N = ",N);
             // Same shape as Task2; only the generator differs, so the two tasks share input data
             // and test count.
-            pt.Res(PABC.ArrGen(N, new Func<int, int>(fo)));
+            pt.Res(PABC.ArrGen(N, new Func<int, int>(Task3Item)));
             pt.SetTestCount(5);
         }
         
@@ -86,12 +83,9 @@ namespace PT4ArrGen
         /// Maps index a to 2 * (a + 1), giving the even numbers 2, 4, ..., 2N; the largest N of 15
         /// ends at 30.
         /// </summary>
-        public static int fo(int a)
+        public static int Task3Item(int a)
         {
-            var i = a;
-            {
-                return 2*(i+1);
-            }
+            return 2*(a+1);
         }
     }
 }
