@@ -19,19 +19,19 @@ namespace PT4ArrGen
 			// Each label sits just before the value it names. Keep the pairs together when adding
 			// or reordering inputs.
 			pt.Data("N = ",m,"A_0 = ",Beg,"A_1 = ",End);
-			// The expected answer is built from the same three values shown as input, with fz as
+			// The expected answer is built from the same three values shown as input, with Difference as
 			// the rule for each further element.
-			pt.Res(ArrGen(m,Beg,End,fz));
+			pt.Res(ArrGen(m,Beg,End,Difference));
 			// The exercise is checked against five generated tests.
 			pt.SetTestCount(5);
 		}
 
 		/// <summary>
-		/// Subtraction is not commutative, so the order of a and b matters: fz(35, 20) = 15 but
-		/// fz(20, 35) = -15. The results can be negative, and their size roughly follows Fibonacci
+		/// Subtraction is not commutative, so the order of a and b matters: Difference(35, 20) = 15 but
+		/// Difference(20, 35) = -15. The results can be negative, and their size roughly follows Fibonacci
 		/// growth. With at most 15 elements and starts below 100, they stay far inside the int
 		/// range.
 		/// </summary>
-		public static int fz(int a, int b) => a - b;
+		public static int Difference(int a, int b) => a - b;
     }
 }

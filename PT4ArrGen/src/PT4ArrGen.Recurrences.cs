@@ -84,16 +84,16 @@ namespace PT4ArrGen
             // from the 11..99 draw or its negative.
             if (xPT4MakerNetX.xPT4MakerNetX.Random(1, 2) == 1) k = -k;
             xPT4MakerNetX.pt.Data("N = ", n, "K = ", k);
-            // With fx, each element is the negation of the previous one, so for N = 5 and K = -20
+            // With Negate, each element is the negation of the previous one, so for N = 5 and K = -20
             // the expected array is -20, 20, -20, 20, -20.
-            xPT4MakerNetX.pt.Res(PABCSystem.PABCSystem.ArrGen(n, k, new Func<int, int>(fx)));
+            xPT4MakerNetX.pt.Res(PABCSystem.PABCSystem.ArrGen(n, k, new Func<int, int>(Negate)));
             xPT4MakerNetX.pt.SetTestCount(5);
         }
         /// <summary>
         /// Returns the negation of its argument and serves as the step function that Taska12 hands
         /// to ArrGen.
         /// </summary>
-        public static int fx(int a) {
+        public static int Negate(int a) {
             int k = a;
             return -k;
         }

@@ -29,7 +29,7 @@ namespace PT4ArrGen
 			// ArrGen takes the length, the first two elements and a rule for the next one, so the
 			// expected answer is b, d, b + d, d + (b + d), and so on. With N = 5, A_0 = 11 and A_1
 			// = 12 the answer is 11, 12, 23, 35, 58.
-			PT4MakerNetX.pt.Res(PABCSystem.ArrGen<int>(a, b, d, fy));
+			PT4MakerNetX.pt.Res(PABCSystem.ArrGen<int>(a, b, d, Sum));
 			// Five test runs are set, each one drawing its own length and starting values.
 			PT4MakerNetX.pt.SetTestCount(5);
 		}
@@ -38,13 +38,11 @@ namespace PT4ArrGen
 		/// Gives the next element from the two before it, the older one first. Because addition
 		/// ignores order, swapping the arguments gives the same array.
 		/// </summary>
-		public static int fy(int a, int b)
+		public static int Sum(int a, int b)
 		{
-			int d = a;
-			int e = b;
 			// With seeds of at most 99 and at most 15 elements, the last element stays far below
 			// the int limit. Wider ranges could overflow without any error.
-			return d + e;
+			return a + b;
 		}
 	}
 }
