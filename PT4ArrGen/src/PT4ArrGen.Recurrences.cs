@@ -30,7 +30,7 @@ namespace PT4ArrGen
 
         public static void Taska11a()
         {
-            словарь d123 = new словарь();
+            ProgressionStep step = new ProgressionStep();
             // The three Text pieces are joined with carriage returns into a single task text.
             xPT4MakerNetX.pt.NewTask(46,
                 Text(174, 39, 236, 171, 38, 227, 132, 175, 236, 54, 232, 177, 126, 35, 79, 166, 167, 179, 35, 165,
@@ -49,17 +49,17 @@ namespace PT4ArrGen
             );
             int n = xPT4MakerNetX.pt.Random(5, 10);
             int a0 = xPT4MakerNetX.pt.Random(11, 50);
-            d123.d = xPT4MakerNetX.pt.Random(2, 7);
+            step.d = xPT4MakerNetX.pt.Random(2, 7);
             xPT4MakerNetX.pt.Data("N = ", 
                 n, 
                 "A_0 = ",
                 a0,
                 "D = ",
-                d123.d
+                step.d
             );
-            // ArrGen yields n elements. The first is a0, and each later one comes from applying ds
+            // ArrGen yields n elements. The first is a0, and each later one comes from applying Next
             // to the previous element.
-            xPT4MakerNetX.pt.Res(PABCSystem.PABCSystem.ArrGen(n, a0, new Func<int, int>(d123.ds)));
+            xPT4MakerNetX.pt.Res(PABCSystem.PABCSystem.ArrGen(n, a0, new Func<int, int>(step.Next)));
             xPT4MakerNetX.pt.SetTestCount(5);
         }
         public static void Taska12()
@@ -84,16 +84,16 @@ namespace PT4ArrGen
             // from the 11..99 draw or its negative.
             if (xPT4MakerNetX.xPT4MakerNetX.Random(1, 2) == 1) k = -k;
             xPT4MakerNetX.pt.Data("N = ", n, "K = ", k);
-            // With fx, each element is the negation of the previous one, so for N = 5 and K = -20
+            // With Negate, each element is the negation of the previous one, so for N = 5 and K = -20
             // the expected array is -20, 20, -20, 20, -20.
-            xPT4MakerNetX.pt.Res(PABCSystem.PABCSystem.ArrGen(n, k, new Func<int, int>(fx)));
+            xPT4MakerNetX.pt.Res(PABCSystem.PABCSystem.ArrGen(n, k, new Func<int, int>(Negate)));
             xPT4MakerNetX.pt.SetTestCount(5);
         }
         /// <summary>
         /// Returns the negation of its argument and serves as the step function that Taska12 hands
         /// to ArrGen.
         /// </summary>
-        public static int fx(int a) {
+        public static int Negate(int a) {
             int k = a;
             return -k;
         }
