@@ -8,18 +8,18 @@ namespace ProgrammRunnerCS
         {
             // The first two arguments are the program path and the language code; everything after
             // them is passed through to the started program.
-            var programArgCount = 2;
+            var runnerArgCount = 2;
 
-            var programArgs = new string[args.Length > programArgCount ? args.Length - programArgCount : 0];
+            var programArgs = new string[args.Length > runnerArgCount ? args.Length - runnerArgCount : 0];
 
-            for (var i = programArgCount; i < args.Length; i++)
+            for (var i = runnerArgCount; i < args.Length; i++)
             {
-                programArgs[i - programArgCount] = "\"" + args[i].Replace("\"", "\\\"") + "\"";
+                programArgs[i - runnerArgCount] = "\"" + args[i].Replace("\"", "\\\"") + "\"";
             }
 
             var startInfo = new ProcessStartInfo
             {
-                FileName = args[programArgCount - 2],
+                FileName = args[runnerArgCount - 2],
                 Arguments = string.Join(" ", programArgs),
                 UseShellExecute = false,
             };
@@ -34,7 +34,7 @@ namespace ProgrammRunnerCS
 
             // Only the exact string "en-US" switches to English; any other value keeps the Russian
             // message.
-            if (args[programArgCount - 1] == "en-US")
+            if (args[runnerArgCount - 1] == "en-US")
             {
                 pressAnyKeyLabel = "Program is finished, press any key to continue . . .";
             }
