@@ -1,5 +1,4 @@
 using static PABCSystem.PABCSystem;
-using PABCSystem_implementation______ = PABCSystem.PABCSystem;
 
 namespace xPT4AFunc
 {
@@ -48,7 +47,7 @@ namespace xPT4AFunc
         // The expected answer is false as soon as e is odd, whatever the range check gives; 151,
         // for instance, gives false. Even values below 100, such as 50, fail the range check
         // instead.
-        GenDataB("Even3d", "X", a, 3, e, !Odd(e) && p && PABCSystem_implementation______.Between(Abs(e), 100, 200));
+        GenDataB("Even3d", "X", a, 3, e, !Odd(e) && p && Between(Abs(e), 100, 200));
       }
       // Set once, after all five items have been generated, so every task runs three tests.
       PT4.TaskMaker.SetTestCount(3);
@@ -96,7 +95,7 @@ namespace xPT4AFunc
         int e = Random(0, 50);
         // Same rule as in TaskA04 with the bounds 10 and 30. For example, 21 gives false because
         // it is odd, and 40 gives false because it is outside the range.
-        GenDataB("Even10to30", "X", a, 2, e, !Odd(e) && p && PABCSystem_implementation______.Between(Abs(e), 10, 30));
+        GenDataB("Even10to30", "X", a, 2, e, !Odd(e) && p && Between(Abs(e), 10, 30));
       }
       PT4.TaskMaker.SetTestCount(3);
     }
