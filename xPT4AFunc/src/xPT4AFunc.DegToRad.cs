@@ -1,8 +1,6 @@
 using System;
 using System.Numerics;
 using System.Drawing.Drawing2D;
-using Rint = System.Int32;
-using static xPT4AFunc.xPT4AFunc;
 using static PABCSystem.PABCSystem;
 
 namespace xPT4AFunc

@@ -8,7 +8,6 @@ using c = PT4.TaskMaker;
 
 using g = PABCSystem;
 using j = PABCSystem.PABCSystem;
-using ua=xPT4AFunc.xPT4AFunc;
 
 namespace xPT4AFunc
 {
