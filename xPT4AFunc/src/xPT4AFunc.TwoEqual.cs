@@ -24,17 +24,17 @@ namespace xPT4AFunc
                 175, 171, 177, 170, 237, 43, 230, 177, 242, 167, 235, 48, 237, 234, 169, 184, 226, 249, 235, 179,
                 238, 173, 176, 34, 180, 179, 170, 232, 175, 231, 40, 40, 135, 174, 168, 185, 170, 175
             }, code => PABCSystem.PABCSystem.ChrAnsi(code))));
-            for (int mq = 1; mq <= 3; mq += 1)
+            for (int test = 1; test <= 3; test++)
             {
                 int a = 0, b = 0, c = 0;
                 var abc = PABCSystem.PABCSystem.Random3(10, 30);
                 a = abc.Item1; b = abc.Item2; c = abc.Item3;
                 // Picks how to force equal values; any value outside 0 to 3 leaves the drawn
                 // numbers unchanged.
-                int mw = PABCSystem.PABCSystem.Random(0, 6 + 1);
+                int choice = PABCSystem.PABCSystem.Random(0, 7);
                 // Cases 0 to 3 each force at least one matching pair, so those test cases always
                 // expect true.
-                switch (mw)
+                switch (choice)
                 {
                     case 0:
                     {
@@ -54,14 +54,13 @@ namespace xPT4AFunc
                     case 3:
                     {
                         // All three become the value of a.
-                        int k = a;
-                        b = k; c = k;
+                        b = a; c = a;
                         break;
                     } 
                 }
                 // The expected result checks every pair, so it stays correct whatever the switch
                 // changed.
-                GenDataB3("EqTwo", "A", "B", "C", mq, 2, a, b, c, a == b || b == c || a == c);
+                GenDataB3("EqTwo", "A", "B", "C", test, 2, a, b, c, a == b || b == c || a == c);
             }
             // Must match the three cases the loop generates.
             PT4.TaskMaker.SetTestCount(3);
