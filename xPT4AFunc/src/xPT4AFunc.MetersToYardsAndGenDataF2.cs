@@ -34,11 +34,9 @@ namespace xPT4AFunc
 						 + char.ToString(ChrAnsi(180)) + char.ToString(ChrAnsi(184)) + char.ToString(ChrAnsi(237)) + char.ToString(ChrAnsi(229)) + char.ToString(ChrAnsi(173)) + char.ToString(ChrAnsi(40)) + char.ToString(ChrAnsi(178)) + char.ToString(ChrAnsi(237)) + char.ToString(ChrAnsi(176)) + char.ToString(ChrAnsi(230)) + char.ToString(ChrAnsi(241)) + char.ToString(ChrAnsi(171))
 						 + char.ToString(ChrAnsi(249)) + char.ToString(ChrAnsi(171)) + char.ToString(ChrAnsi(171)) + char.ToString(ChrAnsi(229)) + char.ToString(ChrAnsi(43)) + char.ToString(ChrAnsi(173)) + char.ToString(ChrAnsi(177)) + char.ToString(ChrAnsi(168)) + char.ToString(ChrAnsi(228)) + char.ToString(ChrAnsi(182)) + char.ToString(ChrAnsi(167)) + char.ToString(ChrAnsi(38))
 						 + char.ToString(ChrAnsi(52)) + char.ToString(ChrAnsi(182)) + char.ToString(ChrAnsi(177)) + char.ToString(ChrAnsi(174)) + char.ToString(ChrAnsi(214)) + char.ToString(ChrAnsi(235)) + char.ToString(ChrAnsi(237)) + char.ToString(ChrAnsi(235)) + char.ToString(ChrAnsi(176)));
-			int L1_1 = 1;
-			int L1_2 = 3;
 			// The loop counter is also the case number handed to GenDataF1, so the cases are
 			// numbered 1, 2, 3 in generation order.
-			for (var i = L1_1; i <= L1_2; i++)
+			for (var i = 1; i <= 3; i++)
 			{
 				// Each case draws a fresh real value from 10.0 to 80.0, so the three test cases
 				// differ from run to run.
