@@ -18,13 +18,13 @@ namespace xPT4AFunc
       // than starting at 0.
       for (int a = 1; a <= 3; a++)
       {
-        System.Tuple<int, int, int> _ab;
+        System.Tuple<int, int, int> triple;
         int X1, X2, X3;
         // Draws three independent integers, each between 10 and 30.
-        _ab = PABCSystem.Random3(10, 30);
-        X1 = _ab.Item1;
-        X2 = _ab.Item2;
-        X3 = _ab.Item3;
+        triple = PABCSystem.Random3(10, 30);
+        X1 = triple.Item1;
+        X2 = triple.Item2;
+        X3 = triple.Item3;
         // Random(0, 1) yields 0 or 1, so roughly half the tests have all three values forced
         // equal. Without this, three independent draws from 21 possible values would match in only
         // 1 of 441 cases (21 * 21), and the expected answer would almost always be false.
