@@ -9,8 +9,6 @@ namespace xPT4AFunc
     /// </summary>
     public static void TaskA04()
     {
-      bool p = true;
-      
       // The statement is built from character codes, with "\r" splitting it into three lines. Its
       // third line is the same code sequence as in TaskA05, so a change to that line must be made
       // in both tasks.
@@ -47,7 +45,7 @@ namespace xPT4AFunc
         // The expected answer is false as soon as e is odd, whatever the range check gives; 151,
         // for instance, gives false. Even values below 100, such as 50, fail the range check
         // instead.
-        GenDataB("Even3d", "X", a, 3, e, !Odd(e) && p && Between(Abs(e), 100, 200));
+        GenDataB("Even3d", "X", a, 3, e, !Odd(e) && Between(Abs(e), 100, 200));
       }
       // Set once, after all five items have been generated, so every task runs three tests.
       PT4.TaskMaker.SetTestCount(3);
@@ -58,8 +56,6 @@ namespace xPT4AFunc
     /// </summary>
     public static void TaskA05()
     {
-      bool p = true;
-      
       // The third line of this text repeats the third line of TaskA04 code for code.
       NewTask(36, 
         ChrAnsi(177).ToString() + ChrAnsi(232) + ChrAnsi(176) + ChrAnsi(118) + ChrAnsi(241) + ChrAnsi(52) + ChrAnsi(93) + ChrAnsi(244) + ChrAnsi(121) +
@@ -95,7 +91,7 @@ namespace xPT4AFunc
         int e = Random(0, 50);
         // Same rule as in TaskA04 with the bounds 10 and 30. For example, 21 gives false because
         // it is odd, and 40 gives false because it is outside the range.
-        GenDataB("Even10to30", "X", a, 2, e, !Odd(e) && p && Between(Abs(e), 10, 30));
+        GenDataB("Even10to30", "X", a, 2, e, !Odd(e) && Between(Abs(e), 10, 30));
       }
       PT4.TaskMaker.SetTestCount(3);
     }

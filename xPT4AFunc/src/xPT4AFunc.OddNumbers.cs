@@ -31,7 +31,6 @@ namespace xPT4AFunc
 
 		public static void TaskA03()
 		{
-			bool God = true;
 			NewTask(36, "Обозначим натуральные числа от 30 до 99 словами «десяток» и «единица». Слово записывается шифром, состоящим из двух этих цифр. " +
 						"Например, цифра 4 обозначается символом «4», а двадцать три — «23». " +
 						"При этом кодируются только числа от 30 до 99, а все другие пары букв, не соответствующие числам, в шифровании не участвуют. " +
@@ -44,7 +43,7 @@ namespace xPT4AFunc
 				int x = Random(0, 200);
 				// Expected answer is true only for an odd value between 10 and 99. For example,
 				// x=37 gives true, while 38 and 137 give false.
-				GenDataB("Odd2d", "X", i, 3, x, x.Odd() && God && x.Abs().Between(10, 99));
+				GenDataB("Odd2d", "X", i, 3, x, x.Odd() && x.Abs().Between(10, 99));
 			}
 			SetTestCount(3);
 		}

@@ -23,9 +23,6 @@ namespace xPT4AFunc
         /// </summary>
         public static void TaskA06 (  )
         {
-            // Assigned once and never changed, so it is always true in the answer expression and
-            // the outcome depends only on the parity and range tests.
-            bool p=true;
             // The statement text is built one character at a time from ChrAnsi codes, and the two
             // "\r" pieces split it into three lines. The leading 36 is passed to NewTask unchanged
             // and is the same in both tasks.
@@ -49,12 +46,12 @@ namespace xPT4AFunc
                     // A fresh sample is drawn for every item, so the data differ from run to run
                     // and the number of true answers is not fixed; all five could come out false.
                     e=(g.PABCSystem.Random ( 20, 70 ));
-                    // The answer is the short-circuit AND of three tests. For e=45 the value is
+                    // The answer is the short-circuit AND of two tests. For e=45 the value is
                     // odd and lies inside 40..60, giving true. For e=61 it is odd but outside,
                     // giving false. For e=44 the parity test fails, so Between is never called.
                     // GenDataB receives the name, the "X" label, the index a, the 2, e and this
                     // boolean.
-                    GenDataB ( "Odd40to60", "X", a, 2, e, ( g.PABCSystem.Odd ( e ) && p && j.Between (g.PABCSystem.Abs (e),40,60) ) ) ;
+                    GenDataB ( "Odd40to60", "X", a, 2, e, ( g.PABCSystem.Odd ( e ) && j.Between (g.PABCSystem.Abs (e),40,60) ) ) ;
                     // Advancing a here is what ends the loop: after the fifth item a becomes 6, so
                     // a > b and control leaves the do-while.
                     a += 1;
