@@ -34,7 +34,7 @@ namespace xPT4AFunc
 			// Each value is drawn as a whole number of hundredths, so it has two decimal places
 			// before the offset of under 0.0000001 is added; for A = 1.5 and B = 2.5 a draw of 173
 			// gives 1.73 plus that offset. The two values are drawn independently.
-			return Tuple.Create((double)(((1.00000 * PABCSystem.Random(PABCSystem.Round(((A * 100))), PABCSystem.Round(((B * 100)))))) / ((1.00000 * 100))) + (PABCSystem.Random() * 0.0000001), (double)(((1.00000 * PABCSystem.Random(PABCSystem.Round(((A * 100))), PABCSystem.Round(((B * 100)))))) / ((1.00000 * 100))) + (PABCSystem.Random() * 0.0000001));
+			return Tuple.Create(PABCSystem.Random(PABCSystem.Round(A * 100), PABCSystem.Round(B * 100)) / 100.0 + PABCSystem.Random() * 0.0000001, PABCSystem.Random(PABCSystem.Round(A * 100), PABCSystem.Round(B * 100)) / 100.0 + PABCSystem.Random() * 0.0000001);
 			
 		}
 		/// <summary>
