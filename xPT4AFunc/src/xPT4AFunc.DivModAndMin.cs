@@ -73,11 +73,11 @@ namespace xPT4AFunc
 										"");
 									for (int i = 1, last = 3; i <= last; i++)
 									{
-												var db = g.PABCSystem.Random(10, 99);
-												var db2 = g.PABCSystem.Random(10, 99);
+												var x = g.PABCSystem.Random(10, 99);
+												var y = g.PABCSystem.Random(10, 99);
 												// The expected result is the smaller value. For example,
 												// 35 and 20 give 20.
-												GenDataF("Min", "X", "Y", i, db, db2, Math.Min(db, db2));
+												GenDataF("Min", "X", "Y", i, x, y, Math.Min(x, y));
 									}
 									
 									PT4.TaskMaker.SetTestCount(3);
