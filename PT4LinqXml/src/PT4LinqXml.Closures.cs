@@ -15,29 +15,29 @@ namespace PT4LinqXml
 public partial class PT4LinqXml : PT4.TaskMaker
 {
 sealed partial class bf{
-internal XElement aen(System.Linq.IGrouping<string,Struct2> e)
+internal XElement aen(System.Linq.IGrouping<string,StationRecord> e)
 {
 var  b_1 = aem.ss+e.Key;
 // GroupJoin keeps every brand from bran, including brands with no station in this group.
-var  s_1 =bran.GroupJoin(e,k1=>k1,k2=>k2.brand,(e1,ee2)=>new p<int,System.Collections.Generic.IEnumerable<Struct2>>(e1,ee2));
+var  s_1 =bran.GroupJoin(e,k1=>k1,k2=>k2.brand,(e1,ee2)=>new p<int,System.Collections.Generic.IEnumerable<StationRecord>>(e1,ee2));
 // A brand with no stations in this grade still divides by one, because DefaultIfEmpty makes the
 // count 1. It then gets a station count of 0 and a price of 0. Integer division truncates: prices
 // 50 and 53 give 103/2 = 51.
 var  by_1=aem.aej ?? (aem.aej =e3=>new XElement(aem.ss+("brand"+e3.br),new XAttribute("station-count",e3.pr.Count()),(int)(e3.pr.Sum(e4=>e4.price)/e3.pr.DefaultIfEmpty().Count())));
-return new XElement(b_1,(IEnumerable)s_1.Select((System.Func<p<int,System.Collections.Generic.IEnumerable<Struct2>>,System.Xml.Linq.XElement>)by_1));
+return new XElement(b_1,(IEnumerable)s_1.Select((System.Func<p<int,System.Collections.Generic.IEnumerable<StationRecord>>,System.Xml.Linq.XElement>)by_1));
 }
 }
 sealed class bm{
-public q<int,int,int,System.Collections.Generic.IEnumerable<Struct3>> e1;
-internal bool afw(Struct3 e2)
+public q<int,int,int,System.Collections.Generic.IEnumerable<DebtorRecord>> e1;
+internal bool afw(DebtorRecord e2)
 {
 return e2.debt >= e1.avr;
 }
 }
 sealed class bw{
 public System.Xml.Linq.XNamespace ss;
-public System.Func<string, IEnumerable<Struct4>, System.Xml.Linq.XElement> ahp;
-internal System.Xml.Linq.XElement ahq(Struct4 e)
+public System.Func<string, IEnumerable<MarkRecord>, System.Xml.Linq.XElement> ahp;
+internal System.Xml.Linq.XElement ahq(MarkRecord e)
 {
 // Spaces are replaced because XML names cannot contain them.
 return new System.Xml.Linq.XElement((XName)(ss+e.name.Replace(' ','_')+"-"+e.cl),new System.Xml.Linq.XAttribute("subject",e.subject),new System.Xml.Linq.XAttribute("mark",e.mark));
@@ -46,12 +46,12 @@ return new System.Xml.Linq.XElement((XName)(ss+e.name.Replace(' ','_')+"-"+e.cl)
 sealed class bx{
 public System.Linq.IOrderedEnumerable<string> subj;
 public PT4LinqXml.bw ahs;
-public Func<IGrouping<string,Struct4>, System.Xml.Linq.XElement> aht;
-internal System.Xml.Linq.XElement ahu(System.Linq.IGrouping<int,Struct4> e)
+public Func<IGrouping<string,MarkRecord>, System.Xml.Linq.XElement> aht;
+internal System.Xml.Linq.XElement ahu(System.Linq.IGrouping<int,MarkRecord> e)
 {
 return new System.Xml.Linq.XElement(ahs.ss+("class"+e.Key),e.GroupBy(x.oy ?? (x.oy =x.dk.aai)).Select(aht ?? (aht =ahv)));
 }
-internal System.Xml.Linq.XElement ahv(System.Linq.IGrouping<string,Struct4> e1)
+internal System.Xml.Linq.XElement ahv(System.Linq.IGrouping<string,MarkRecord> e1)
 {
 var  b_1 = ahs.ss+e1.Key.Replace(' ','_');
 var  s_1=subj;

@@ -633,7 +633,7 @@ TimeSpan? и операцию ?? языка C# (бинарную операци�
       return L[RandomN(0, L.Count - 1)];
     }
     [SecuritySafeCritical]
-    static List<Struct1> Make1(int n)
+    static List<FitnessRecord> MakeFitness(int n)
     {
       // These are first-of-month dates from January 2000 to December 2010, 132 in all, of which 8
       // to 15 distinct ones are taken.
@@ -644,7 +644,7 @@ TimeSpan? и операцию ?? языка C# (бинарную операци�
       // the draw in use.
       return MakeDiff(from e1 in MakeDiff(Enumerable.Range(1, 200), RandomN(8, 15))
                       from e2 in date1
-                      select new Struct1(e1, e2), n);
+                      select new FitnessRecord(e1, e2), n);
     }
   }
 }

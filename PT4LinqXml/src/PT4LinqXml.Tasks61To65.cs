@@ -8,14 +8,14 @@ using System.Security;
 namespace PT4LinqXml {
     public partial class PT4LinqXml : TaskMaker {
         [SecuritySafeCritical]
-            static List<Struct2> Make2(int n) {
+            static List<StationRecord> MakeStations(int n) {
             List<string> f1 = MakeDiff(street, RandomN(4, 6)),
                 f2 = MakeDiff(company, RandomN(6, 10));
             // Takes n distinct street/company/brand triples from the full cross product.
-            return MakeDiff(from e1 in f1 from e2 in f2 from e3 in brand select new Struct2(e1, e2, e3), n);
+            return MakeDiff(from e1 in f1 from e2 in f2 from e3 in brand select new StationRecord(e1, e2, e3), n);
             }
         [SecuritySafeCritical]
-            static List<Struct3> Make3(int n) {
+            static List<DebtorRecord> MakeDebtors(int n) {
             List<int> f1 = MakeDiff(Enumerable.Range(1, 200), RandomN(4, 6)),
                 f2 = MakeDiff(Enumerable.Range(1, 144), RandomN(30, 60));
             // MakeDiff picks n distinct house/flat pairs, so n must not exceed f1.Count *
@@ -23,24 +23,24 @@ namespace PT4LinqXml {
             List<flat_house> a = MakeDiff(from e1 in f1 from e2 in f2 select new flat_house(e2, e1), n);
             List<string> name = RandomFam(n);
             // Names are paired with the pairs by index, so name must hold at least n entries.
-            return a.Select((e, i) => new Struct3(name[i], e)).ToList();
+            return a.Select((e, i) => new DebtorRecord(name[i], e)).ToList();
             }
         [SecuritySafeCritical]
-            static List<Struct4> Make4(int n) {
+            static List<MarkRecord> MakeMarks(int n) {
             List<int> f1 = MakeDiff(Enumerable.Range(7, 5), RandomN(3, 4));
             List<string> f2 = MakeDiff(subject, RandomN(3, 4)),
                 f_name = RandomFam(RandomN(5, 20));
             // Each name is bound to one class once, so every record of that person carries the
             // same class.
             List<class_name> f1_f_name = (from e in f_name select new class_name(f1[RandomN(0, f1.Count - 1)], e)).ToList();
-            List<Struct4> res = new List<Struct4>(n);
+            List<MarkRecord> res = new List<MarkRecord>(n);
             int l1 = 0;
             // Records are dealt person by person: each person gets up to j_max records per
             // subject, and counting stops as soon as n records exist.
             for(int k = 0; k < n; ) {
                 for(int i = 0; i < f2.Count; i++) {
                     for(int j = 0, j_max = RandomN(0, 3); j < j_max; j++) {
-                        res.Add(new Struct4(f1_f_name[l1], f2[i]));
+                        res.Add(new MarkRecord(f1_f_name[l1], f2[i]));
                         // This break only leaves the innermost loop. The check after it is needed
                         // to stop the subject loop too, or extra records would be added past n.
                         if(++k == n) break;
@@ -55,7 +55,7 @@ namespace PT4LinqXml {
             // swap with i equal to j changes nothing.
             for(int k = 0; k < n; k++) {
                 int i = RandomN(0, n - 1), j = RandomN(0, n - 1);
-                Struct4 temp = res[i];
+                MarkRecord temp = res[i];
                 res[i] = res[j];
                 res[j] = temp;
                 }
@@ -97,7 +97,7 @@ namespace PT4LinqXml {
         string outfile = RandomFileName(5) + ".tst";
         // Every element goes into this namespace, while attributes are created without one.
         XNamespace xn = RandomNamespace();
-        List<Struct1> list = Make1(RandomNN(5, 15, 30, 50));
+        List<FitnessRecord> list = MakeFitness(RandomNN(5, 15, 30, 50));
         XDocument xd = NewDoc(new XElement(xn + "fitness", from e in list select new XElement(xn + "record",
             new XElement(xn + "id", e.id), new XElement(xn + "date", e.date), new XElement(xn + "time", e.time)
             )));
@@ -135,7 +135,7 @@ namespace PT4LinqXml {
 ");
         string outfile = RandomFileName(5) + ".tst";
         XNamespace xn = RandomNamespace();
-        List<Struct1> list = Make1(RandomNN(5, 15, 30, 50));
+        List<FitnessRecord> list = MakeFitness(RandomNN(5, 15, 30, 50));
         XDocument xd = NewDoc(new XElement(xn + "fitness", from e in list select
             new XElement(xn + "time",
                 new XAttribute("year", e.date.Year), new XAttribute("month", e.date.Month), new XAttribute("id", e.id),
@@ -171,7 +171,7 @@ namespace PT4LinqXml {
 ");
         string outfile = RandomFileName(5) + ".tst";
         XNamespace xn = RandomNamespace();
-        List<Struct1> list = Make1(RandomNN(5, 15, 30, 50));
+        List<FitnessRecord> list = MakeFitness(RandomNN(5, 15, 30, 50));
         XDocument xd = NewDoc(new XElement(xn + "fitness", from e in list select
             new XElement(xn + "record",
                 new XAttribute("date", e.date), new XAttribute("id", e.id), new XAttribute("time", e.time)
@@ -220,7 +220,7 @@ namespace PT4LinqXml {
 ");
         string outfile = RandomFileName(5) + ".tst";
         XNamespace xn = RandomNamespace();
-        List<Struct1> list = Make1(RandomNN(5, 15, 30, 50));
+        List<FitnessRecord> list = MakeFitness(RandomNN(5, 15, 30, 50));
         XDocument xd = NewDoc(new XElement(xn + "fitness", from e in list select
             new XElement(xn + "client", new XAttribute("id", e.id),
                 new XElement(xn + "date", e.date), new XElement(xn + "time", e.time)
@@ -273,7 +273,7 @@ namespace PT4LinqXml {
 ");
         string outfile = RandomFileName(5) + ".tst";
         XNamespace xn = RandomNamespace();
-        List<Struct1> list = Make1(RandomNN(5, 15, 30, 50));
+        List<FitnessRecord> list = MakeFitness(RandomNN(5, 15, 30, 50));
         // The source groups are left unsorted, so they appear in the order each code first occurs,
         // and records inside a group keep list order.
         XDocument xd = NewDoc(new XElement(xn + "fitness",

@@ -53,7 +53,7 @@ namespace PT4LinqXml
             // to check.
             do
             {
-                var s11 = Make1(n);
+                var s11 = MakeFitness(n);
                 xd = NewDoc(
                     new XElement(xs + "fitness", from e in s11
                                                  group e by e.id into g
@@ -63,7 +63,7 @@ namespace PT4LinqXml
                                         new XAttribute("date", e.date),
                                         new XAttribute("time", e.time)))));
 
-                // Groups on the whole date value, so each month forms one group only if Make1
+                // Groups on the whole date value, so each month forms one group only if MakeFitness
                 // stores dates at a single fixed day of the month; the element name uses just year
                 // and month.
                 xs1 = NewDoc(
@@ -131,7 +131,7 @@ Enumerable.Range(1,\,12) и метод GroupJoin.
 ");
             string name = RandomFileName(5) + ".tst";
             XNamespace xs = RandomNamespace();
-            var s11 = Make1(RandomNN(5, 15, 30, 50));
+            var s11 = MakeFitness(RandomNN(5, 15, 30, 50));
             XDocument xd = NewDoc(new XElement(xs + "fitness",
                 from e in s11
                 select new XElement(xs + "client", new XAttribute("id", e.id),
@@ -198,7 +198,7 @@ Enumerable.Range(1,\,12) и метод GroupJoin.
 ");
             String name = RandomFileName(5) + ".tst";
             XNamespace xs = RandomNamespace();
-            var s112 = Make2(RandomNN(5, 15, 30, 50));
+            var s112 = MakeStations(RandomNN(5, 15, 30, 50));
             XDocument xd = NewDoc(new XElement(xs + "stations",
                 from e in s112
                 select new XElement(xs + "record",
@@ -253,7 +253,7 @@ Enumerable.Range(1,\,12) и метод GroupJoin.
             // source and result stay within that size limit.
             do
             {
-                var s112 = Make2(n);
+                var s112 = MakeStations(n);
                 xd = NewDoc(new XElement(xs + "stations",
                      from e in s112
                      select new XElement(xs + "station",
@@ -306,7 +306,7 @@ Enumerable.Range(1,\,12) и метод GroupJoin.
 ");
             string name = RandomFileName(5) + ".tst";
             XNamespace xs = RandomNamespace();
-            var s112 = Make2(RandomNN(5, 15, 30, 50));
+            var s112 = MakeStations(RandomNN(5, 15, 30, 50));
             XDocument xd = NewDoc(new XElement(xs + "stations",
                 from e in s112
                 select new XElement(xs + "station",

@@ -46,9 +46,9 @@ namespace PT4LinqXml
             // document.
             string fn = RandomFileName(5) + ".tst";
             XNamespace p = RandomNamespace();
-            // Record count is drawn by RandomNN from the given bounds; Make2 produces the station
+            // Record count is drawn by RandomNN from the given bounds; MakeStations produces the station
             // records that both documents are built from.
-            List<Struct2> R = Make2(RandomNN(5,15,30,50));
+            List<StationRecord> R = MakeStations(RandomNN(5,15,30,50));
             // Source and answer are both built from the same list R, so the expected answer always
             // matches the data shown.
             XDocument doc = NewDoc(new XElement(p+"stations",
@@ -119,7 +119,7 @@ namespace PT4LinqXml
 
             string fn = RandomFileName(5) + ".tst";
             XNamespace p = RandomNamespace();
-            List<Struct2> R = Make2(RandomNN(5, 15, 30, 50));
+            List<StationRecord> R = MakeStations(RandomNN(5, 15, 30, 50));
             XDocument doc = NewDoc(new XElement(p + "stations",
                 from r in R group r by r.company into r1
                 select new XElement(p+r1.Key, from r2 in r1 select new XElement(p+"price",
@@ -188,7 +188,7 @@ namespace PT4LinqXml
             {
                 // R is regenerated on each pass so a failing draw is replaced rather than retried
                 // as-is.
-                List<Struct2> R = Make2(nn);                   
+                List<StationRecord> R = MakeStations(nn);                   
                 doc = NewDoc(new XElement(p + "stations",
                     from r in R group r by r.street into r1 select new XElement(
                         p + r1.Key,
@@ -262,7 +262,7 @@ namespace PT4LinqXml
             {
                 // New records on each pass; the do-while ends only when at least one company
                 // element is produced.
-                List<Struct2> R = Make2(nn);
+                List<StationRecord> R = MakeStations(nn);
                 // st is a deferred query over R; st1 is enumerated inside the answer query, so
                 // both must see the R of the current loop pass.
                 var st=from r in R select r.street;
@@ -339,7 +339,7 @@ namespace PT4LinqXml
             int nn = RandomNN(5, 15, 30, 50);
             do
             {
-                List<Struct2> R = Make2(nn);                
+                List<StationRecord> R = MakeStations(nn);                
                 // Descending brand list 98, 95, 92, matching the required order of second-level
                 // elements; used as the outer side of the join so every brand appears even with no
                 // station.

@@ -45,7 +45,7 @@ namespace PT4LinqXml
             // element order inside each group, so the groups come out alphabetical and each
             // pupil's mark elements follow that sort with no second ordering. Each pupil's class
             // attribute is taken from the first record of that pupil's group.
-            List<Struct4> lst = Make4(RandomNN(5, 15, 30, 50));
+            List<MarkRecord> lst = MakeMarks(RandomNN(5, 15, 30, 50));
             // data
             XDocument result = NewDoc(
                 new XElement(ns + "pupils",
@@ -130,7 +130,7 @@ namespace PT4LinqXml
             // integer arithmetic, then *0.1, then rounded to one digit. For marks 4, 4, 5: 13*10/3
             // = 43, and 43*0.1 gives 4.3 once rounding removes the floating-point tail. Element
             // names are built as "class" plus the class number.
-            List<Struct4> lst = Make4(RandomNN(5, 15, 30, 50));
+            List<MarkRecord> lst = MakeMarks(RandomNN(5, 15, 30, 50));
             // data
             XDocument result = NewDoc(
                 new XElement(ns + "pupils",
@@ -215,7 +215,7 @@ namespace PT4LinqXml
             // first condition every subject element could be empty.
             do
             {
-                List<Struct4> lst = Make4(n);
+                List<MarkRecord> lst = MakeMarks(n);
                 // The source is rebuilt on every pass so that it always matches the list used for
                 // the expected document in that same pass.
                 result = NewDoc(
@@ -307,7 +307,7 @@ namespace PT4LinqXml
                 // names, so a pupil with several marks in one subject is counted once, while
                 // mark-count counts every record. Class elements follow the Range order and
                 // subjects follow the OrderBy before grouping.
-                List<Struct4> lst = Make4(n);
+                List<MarkRecord> lst = MakeMarks(n);
                 result = NewDoc(
                     new XElement(ns + "pupils",
                         from e in lst

@@ -82,12 +82,12 @@ namespace PT4LinqXml
         /// <summary>True when a line of the document is wider than the task window.</summary>
         static bool LongDoc(XDocument doc) => doc.ToString().Split('\n').Any(s => s.TrimEnd('\r').Length > 78);
 
-        struct Struct1
+        struct FitnessRecord
         {
             public int id;
             public DateTime date;
             public TimeSpan time;
-            public Struct1(int id, DateTime date)
+            public FitnessRecord(int id, DateTime date)
             {
                 this.id = id;
                 this.date = date;
@@ -95,11 +95,11 @@ namespace PT4LinqXml
             }
         }
 
-        struct Struct2
+        struct StationRecord
         {
             public string street, company;
             public int brand, price;
-            public Struct2(string street, string company, int brand)
+            public StationRecord(string street, string company, int brand)
             {
                 this.street = street;
                 this.company = company;
@@ -118,12 +118,12 @@ namespace PT4LinqXml
             }
         }
 
-        struct Struct3
+        struct DebtorRecord
         {
             public string name;
             public flat_house address;
             public int debt;
-            public Struct3(string name, flat_house address)
+            public DebtorRecord(string name, flat_house address)
             {
                 this.name = name;
                 this.address = address;
@@ -142,11 +142,11 @@ namespace PT4LinqXml
             }
         }
 
-        struct Struct4
+        struct MarkRecord
         {
             public string name, subject;
             public int cl, mark;
-            public Struct4(class_name c, string subject)
+            public MarkRecord(class_name c, string subject)
             {
                 name = c.name;
                 cl = c.cl;
@@ -155,7 +155,7 @@ namespace PT4LinqXml
             }
         }
 
-        /// <summary>A brand and its stations (PT4LinqXml3.cs).</summary>
+        /// <summary>A brand and its stations (PT4LinqXml.Closures.cs).</summary>
         sealed class p<T1, T2>
         {
             public readonly T1 br;
@@ -167,7 +167,7 @@ namespace PT4LinqXml
             }
         }
 
-        /// <summary>A group of debtors with its average debt (PT4LinqXml3.cs reads only avr).</summary>
+        /// <summary>A group of debtors with its average debt (PT4LinqXml.Closures.cs reads only avr).</summary>
         sealed class q<T1, T2, T3, T4>
         {
             public T3 avr;
@@ -183,15 +183,15 @@ namespace PT4LinqXml
         sealed class bc
         {
             public XNamespace ss;
-            public Func<p<int, IEnumerable<Struct2>>, XElement> aej;
+            public Func<p<int, IEnumerable<StationRecord>>, XElement> aej;
         }
 
         /// <summary>The cached key selector of bx: a record's pupil name.</summary>
         sealed class x
         {
             public static readonly x dk = new x();
-            public static Func<Struct4, string> oy;
-            internal string aai(Struct4 e) => e.name;
+            public static Func<MarkRecord, string> oy;
+            internal string aai(MarkRecord e) => e.name;
         }
     }
 }
