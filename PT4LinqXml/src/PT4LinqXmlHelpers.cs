@@ -156,42 +156,42 @@ namespace PT4LinqXml
         }
 
         /// <summary>A brand and its stations (PT4LinqXml.Closures.cs).</summary>
-        sealed class p<T1, T2>
+        sealed class BrandStations<T1, T2>
         {
-            public readonly T1 br;
-            public readonly T2 pr;
-            public p(T1 br, T2 pr)
+            public readonly T1 brand;
+            public readonly T2 stations;
+            public BrandStations(T1 brand, T2 stations)
             {
-                this.br = br;
-                this.pr = pr;
+                this.brand = brand;
+                this.stations = stations;
             }
         }
 
         /// <summary>A group of debtors with its average debt (PT4LinqXml.Closures.cs reads only avr).</summary>
-        sealed class q<T1, T2, T3, T4>
+        sealed class DebtGroup<T1, T2, T3, T4>
         {
             public T3 avr;
         }
 
-        /// <summary>The data bf.aen works on: the brands and the captured namespace.</summary>
-        sealed partial class bf
+        /// <summary>The data GroupBrandsClosure.GroupElement works on: the brands and the closure with the namespace.</summary>
+        sealed partial class GroupBrandsClosure
         {
-            public bc aem;
-            public IEnumerable<int> bran;
+            public StationsClosure outer;
+            public IEnumerable<int> brands;
         }
 
-        sealed class bc
+        sealed class StationsClosure
         {
-            public XNamespace ss;
-            public Func<p<int, IEnumerable<StationRecord>>, XElement> aej;
+            public XNamespace ns;
+            public Func<BrandStations<int, IEnumerable<StationRecord>>, XElement> brandElement;
         }
 
-        /// <summary>The cached key selector of bx: a record's pupil name.</summary>
-        sealed class x
+        /// <summary>The cached key selector of ClassClosure: a record's pupil name.</summary>
+        sealed class PupilName
         {
-            public static readonly x dk = new x();
-            public static Func<MarkRecord, string> oy;
-            internal string aai(MarkRecord e) => e.name;
+            public static readonly PupilName Instance = new PupilName();
+            public static Func<MarkRecord, string> Selector;
+            internal string Of(MarkRecord e) => e.name;
         }
     }
 }
