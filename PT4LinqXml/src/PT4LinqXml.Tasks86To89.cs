@@ -47,7 +47,7 @@ namespace PT4LinqXml
             // attribute is taken from the first record of that pupil's group.
             List<MarkRecord> lst = MakeMarks(RandomNN(5, 15, 30, 50));
             // data
-            XDocument result = NewDoc(
+            XDocument data = NewDoc(
                 new XElement(ns + "pupils",
                     from e in lst
                     select new XElement(ns + "pupil",
@@ -61,7 +61,7 @@ namespace PT4LinqXml
                     )
                 );
             // result
-            XDocument task = NewDoc(
+            XDocument result = NewDoc(
                 new XElement(ns + "pupils",
                     from e in lst.OrderBy(e => e.name).ThenByDescending(e => e.mark).ThenBy(e => e.subject).GroupBy(e => e.name)
                     select new XElement(ns + e.Key.Replace(' ', '_'),
@@ -74,14 +74,12 @@ namespace PT4LinqXml
 
 
 
-            // Despite their names, "task" is the expected transformed document and "result" is the
-            // source document the pupil receives.
             TaskMaker.DataS("Имя XML-документа: ", taskFileName, 0, 1);
-            // Saving "task" and registering it as the result file must happen before "result" is
+            // Saving "result" and registering it as the result file must happen before "data" is
             // written, because both use the same file name.
-            task.Save(taskFileName);
+            result.Save(taskFileName);
             TaskMaker.ResultFileT(taskFileName, 1, 5);
-            result.Save(dataFileName);
+            data.Save(dataFileName);
             TaskMaker.DataFileT(dataFileName, 2, 5);
         }
 
@@ -132,7 +130,7 @@ namespace PT4LinqXml
             // names are built as "class" plus the class number.
             List<MarkRecord> lst = MakeMarks(RandomNN(5, 15, 30, 50));
             // data
-            XDocument result = NewDoc(
+            XDocument data = NewDoc(
                 new XElement(ns + "pupils",
                     from e in lst.GroupBy(e => e.name)
                     select new XElement(ns + "pupil",
@@ -147,7 +145,7 @@ namespace PT4LinqXml
                     )
                 );
             // result
-            XDocument task = NewDoc(
+            XDocument result = NewDoc(
                 new XElement(ns + "pupils",
                     from e in lst.OrderBy(e => e.subject).ThenBy(e => e.cl).GroupBy(e => e.subject)
                     select new XElement(ns + e.Key,
@@ -161,9 +159,9 @@ namespace PT4LinqXml
                 );
 
             TaskMaker.DataS("Имя XML-документа: ", taskFileName, 0, 1);
-            task.Save(taskFileName);
+            result.Save(taskFileName);
             TaskMaker.ResultFileT(taskFileName, 1, 5);
-            result.Save(dataFileName);
+            data.Save(dataFileName);
             TaskMaker.DataFileT(dataFileName, 2, 5);
         }
 
@@ -207,7 +205,7 @@ namespace PT4LinqXml
             // those pupils appear by class and then name, and their m1, m2, … attributes are
             // numbered from 1 in descending mark order. A subject with no qualifying pupil still
             // yields an empty subject element.
-            XDocument result, task;
+            XDocument data, result;
             // data
             int n = RandomNN(5, 15, 30, 50);
             // The document is regenerated with the same size n until at least one pupil element
@@ -218,7 +216,7 @@ namespace PT4LinqXml
                 List<MarkRecord> lst = MakeMarks(n);
                 // The source is rebuilt on every pass so that it always matches the list used for
                 // the expected document in that same pass.
-                result = NewDoc(
+                data = NewDoc(
                     new XElement(ns + "pupils",
                         from e in lst.GroupBy(e => e.cl)
                         select new XElement(ns + "class",
@@ -233,7 +231,7 @@ namespace PT4LinqXml
                         )
                     );
                 // result
-                task = NewDoc(
+                result = NewDoc(
                     new XElement(ns + "pupils",
                         from e in lst.OrderBy(e => e.subject).ThenBy(e => e.cl).ThenBy(e => e.name).ThenByDescending(e => e.mark).GroupBy(e => e.subject)
                         select new XElement(ns + "subject",
@@ -247,12 +245,12 @@ namespace PT4LinqXml
                             )
                         )
                     );
-            } while (task.Root.Descendants(ns + "pupil").Count() == 0 || LongDoc(result) || LongDoc(task));
+            } while (result.Root.Descendants(ns + "pupil").Count() == 0 || LongDoc(data) || LongDoc(result));
 
             TaskMaker.DataS("Имя XML-документа: ", taskFileName, 0, 1);
-            task.Save(taskFileName);
+            result.Save(taskFileName);
             TaskMaker.ResultFileT(taskFileName, 1, 5);
-            result.Save(dataFileName);
+            data.Save(dataFileName);
             TaskMaker.DataFileT(dataFileName, 2, 5);
         }
 
@@ -293,7 +291,7 @@ namespace PT4LinqXml
             XNamespace ns = RandomNamespace();
             // Each source element is named after the pupil, with the space replaced by an
             // underscore, and carries the mark as its text.
-            XDocument result, task;
+            XDocument data, result;
             // data
             int n = RandomNN(5, 15, 30, 50);
             // The document is regenerated with the same n until LongDoc rejects neither document.
@@ -308,7 +306,7 @@ namespace PT4LinqXml
                 // mark-count counts every record. Class elements follow the Range order and
                 // subjects follow the OrderBy before grouping.
                 List<MarkRecord> lst = MakeMarks(n);
-                result = NewDoc(
+                data = NewDoc(
                     new XElement(ns + "pupils",
                         from e in lst
                         select new XElement(ns + e.name.Replace(' ', '_'),
@@ -319,7 +317,7 @@ namespace PT4LinqXml
                         )
                     );
                 // result
-                task = NewDoc(
+                result = NewDoc(
                     new XElement(ns + "pupils",
                         from e in lst.OrderBy(e => e.subject).GroupBy(e => e.subject)
                         select new XElement(ns + e.Key,
@@ -331,12 +329,12 @@ namespace PT4LinqXml
                             )
                         )
                     );
-            } while (LongDoc(result) || LongDoc(task));
+            } while (LongDoc(data) || LongDoc(result));
 
             TaskMaker.DataS("Имя XML-документа: ", taskFileName, 0, 1);
-            task.Save(taskFileName);
+            result.Save(taskFileName);
             TaskMaker.ResultFileT(taskFileName, 1, 5);
-            result.Save(dataFileName);
+            data.Save(dataFileName);
             TaskMaker.DataFileT(dataFileName, 2, 5);
         }
     }
