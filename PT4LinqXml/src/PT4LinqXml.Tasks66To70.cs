@@ -53,9 +53,9 @@ namespace PT4LinqXml
             // to check.
             do
             {
-                var s11 = MakeFitness(n);
+                var records = MakeFitness(n);
                 xd = NewDoc(
-                    new XElement(xs + "fitness", from e in s11
+                    new XElement(xs + "fitness", from e in records
                                                  group e by e.id into g
                           select new XElement(xs + "client", new XAttribute("id", g.Key),
                                  from e in g
@@ -67,7 +67,7 @@ namespace PT4LinqXml
                 // stores dates at a single fixed day of the month; the element name uses just year
                 // and month.
                 xs1 = NewDoc(
-                     new XElement(xs + "fitness", from e in (from e in s11
+                     new XElement(xs + "fitness", from e in (from e in records
                                  group e by e.date into g
                                  select new
                                  {
@@ -131,9 +131,9 @@ Enumerable.Range(1,\,12) и метод GroupJoin.
 ");
             string name = RandomFileName(5) + ".tst";
             XNamespace xs = RandomNamespace();
-            var s11 = MakeFitness(RandomNN(5, 15, 30, 50));
+            var records = MakeFitness(RandomNN(5, 15, 30, 50));
             XDocument xd = NewDoc(new XElement(xs + "fitness",
-                from e in s11
+                from e in records
                 select new XElement(xs + "client", new XAttribute("id", e.id),
                      new XAttribute("time", e.time), new XElement(xs + "year", e.date.Year),
                      new XElement(xs + "month", e.date.Month))));
@@ -141,7 +141,7 @@ Enumerable.Range(1,\,12) и метод GroupJoin.
             // Each year group is joined against months 1 to 12 so that every month appears, even
             // one with no visits.
             XDocument xs1 = NewDoc(new XElement(xs + "fitness",
-                 from e in (from e in s11
+                 from e in (from e in records
                             group e by e.date.Year into g
                             orderby g.Key
                             select g)
@@ -198,9 +198,9 @@ Enumerable.Range(1,\,12) и метод GroupJoin.
 ");
             String name = RandomFileName(5) + ".tst";
             XNamespace xs = RandomNamespace();
-            var s112 = MakeStations(RandomNN(5, 15, 30, 50));
+            var stations = MakeStations(RandomNN(5, 15, 30, 50));
             XDocument xd = NewDoc(new XElement(xs + "stations",
-                from e in s112
+                from e in stations
                 select new XElement(xs + "record",
                 new XElement(xs + "company", e.company),
                 new XElement(xs + "street", e.street),
@@ -210,7 +210,7 @@ Enumerable.Range(1,\,12) и метод GroupJoin.
             // Builds the result straight from the same sequence in the same order, so the order of
             // the first-level elements is kept, as the task demands.
             XDocument xs1 = NewDoc(new XElement(xs + "stations",
-                 from e in s112
+                 from e in stations
                  select new XElement(xs + "station",
                  new XAttribute("company", e.company),
                  new XAttribute("street", e.street),
@@ -253,9 +253,9 @@ Enumerable.Range(1,\,12) и метод GroupJoin.
             // source and result stay within that size limit.
             do
             {
-                var s112 = MakeStations(n);
+                var stations = MakeStations(n);
                 xd = NewDoc(new XElement(xs + "stations",
-                     from e in s112
+                     from e in stations
                      select new XElement(xs + "station",
                                          new XAttribute("company", e.company),
                                          new XElement(xs + "info",
@@ -264,7 +264,7 @@ Enumerable.Range(1,\,12) и метод GroupJoin.
                                          new XElement(xs + "price", e.price)))));
 
                 xs1 = NewDoc(new XElement(xs + "stations",
-                     from e in (s112).OrderBy(e => e.brand).ThenBy(e => e.company).ThenBy(e => e.street)
+                     from e in stations.OrderBy(e => e.brand).ThenBy(e => e.company).ThenBy(e => e.street)
                      select new XElement(xs + ("b" + e.brand),
                                          new XAttribute("company", e.company),
                                          new XAttribute("street", e.street),
@@ -306,9 +306,9 @@ Enumerable.Range(1,\,12) и метод GroupJoin.
 ");
             string name = RandomFileName(5) + ".tst";
             XNamespace xs = RandomNamespace();
-            var s112 = MakeStations(RandomNN(5, 15, 30, 50));
+            var stations = MakeStations(RandomNN(5, 15, 30, 50));
             XDocument xd = NewDoc(new XElement(xs + "stations",
-                from e in s112
+                from e in stations
                 select new XElement(xs + "station",
                                     new XAttribute("brand", e.brand),
                                     new XAttribute("price", e.price),
@@ -316,7 +316,7 @@ Enumerable.Range(1,\,12) и метод GroupJoin.
                                     new XElement(xs + "street", e.street))));
 
             XDocument xs1 = NewDoc(new XElement(xs + "stations",
-                from eComp in (from e in s112 group e by e.company into g orderby g.Key select g)
+                from eComp in (from e in stations group e by e.company into g orderby g.Key select g)
                 select new XElement(xs + "company", new XAttribute("name", eComp.Key),
                     from eBrand in (from eBrand in eComp group eBrand by eBrand.brand into g orderby g.Key descending select g)
                     select new XElement(xs + "brand", new XAttribute("value", eBrand.Key),
