@@ -56,7 +56,7 @@ namespace PT4LinqXml
                 // times 0.1 gives 4.6. An empty subject yields count 0 and value 0.
                 var subjectElement = outer.subjectElement ?? (outer.subjectElement = (k, ee) => new XElement(outer.ns + k, new XAttribute("count", ee.Count()), Math.Round(ee.Sum(e2 => e2.mark) * 10 / ee.DefaultIfEmpty().Count() * 0.1, 1)));
                 // Every subject in subjects appears in their order, even if it has no marks.
-                return new XElement(outer.ns + e1.Key.Replace(' ', '_'), subjects.GroupJoin(e1, k1 => k1, e_1 => e_1.subject, subjectElement));
+                return new XElement(outer.ns + e1.Key.Replace(' ', '_'), subjects.GroupJoin(e1, k1 => k1, k2 => k2.subject, subjectElement));
             }
         }
     }
