@@ -43,7 +43,7 @@ namespace PT4LinqXml
             // A random namespace is applied to every element name, so the expected result uses the
             // same namespace as the source.
             XNamespace xs = RandomNamespace();
-            XDocument xd, xs1;
+            XDocument xd, xr;
             // The record count is passed once before the loop, so each retry regenerates data of
             // the same size.
             int n = RandomNN(5, 15, 30, 50);
@@ -66,7 +66,7 @@ namespace PT4LinqXml
                 // Groups on the whole date value, so each month forms one group only if MakeFitness
                 // stores dates at a single fixed day of the month; the element name uses just year
                 // and month.
-                xs1 = NewDoc(
+                xr = NewDoc(
                      new XElement(xs + "fitness", from e in (from e in records
                                  group e by e.date into g
                                  select new
@@ -84,13 +84,13 @@ namespace PT4LinqXml
                           new XAttribute("client-count", e.count),
                           from e1 in e.ee.OrderBy(e1 => e1.id)
                           select new XElement(xs + ("id" + e1.id), new XAttribute("time", e1.time.TotalMinutes)))));
-            } while (xs1.Root.Elements().Count() == 0);
+            } while (xr.Root.Elements().Count() == 0);
 
             DataS("Имя XML-документа: ", name);
             // The expected result is saved first under the same file name and registered as the
             // result file; the source document then overwrites that name and is registered as the
             // data file, so this order must be kept.
-            xs1.Save(name);
+            xr.Save(name);
             ResultFileT(name, 1);
             xd.Save(name);
             DataFileT(name, 2);
@@ -140,7 +140,7 @@ Enumerable.Range(1,\,12) и метод GroupJoin.
 
             // Each year group is joined against months 1 to 12 so that every month appears, even
             // one with no visits.
-            XDocument xs1 = NewDoc(new XElement(xs + "fitness",
+            XDocument xr = NewDoc(new XElement(xs + "fitness",
                  from e in (from e in records
                             group e by e.date.Year into g
                             orderby g.Key
@@ -163,7 +163,7 @@ Enumerable.Range(1,\,12) и метод GroupJoin.
                                                                new XAttribute("total-time", e1.total),
                                                                new XAttribute("client-count", e1.count)))));
             DataS("Имя XML-документа: ", name);
-            xs1.Save(name);
+            xr.Save(name);
             ResultFileT(name, 1);
             xd.Save(name);
             DataFileT(name, 2);
@@ -209,7 +209,7 @@ Enumerable.Range(1,\,12) и метод GroupJoin.
 
             // Builds the result straight from the same sequence in the same order, so the order of
             // the first-level elements is kept, as the task demands.
-            XDocument xs1 = NewDoc(new XElement(xs + "stations",
+            XDocument xr = NewDoc(new XElement(xs + "stations",
                  from e in stations
                  select new XElement(xs + "station",
                  new XAttribute("company", e.company),
@@ -218,7 +218,7 @@ Enumerable.Range(1,\,12) и метод GroupJoin.
                  new XElement(xs + "brand", e.brand),
                  new XElement(xs + "price", e.price)))));
             DataS("Имя XML-документа: ", name);
-            xs1.Save(name);
+            xr.Save(name);
             ResultFileT(name, 1);
             xd.Save(name);
             DataFileT(name, 2);
@@ -247,7 +247,7 @@ Enumerable.Range(1,\,12) и метод GroupJoin.
 ");
             String name = RandomFileName(5) + ".tst";
             XNamespace xs = RandomNamespace();
-            XDocument xs1, xd;
+            XDocument xr, xd;
             int n = RandomNN(5, 15, 30, 50);
             // Regenerates the data while either document is too long by the LongDoc check, so both
             // source and result stay within that size limit.
@@ -263,16 +263,16 @@ Enumerable.Range(1,\,12) и метод GroupJoin.
                                          new XElement(xs + "brand", e.brand),
                                          new XElement(xs + "price", e.price)))));
 
-                xs1 = NewDoc(new XElement(xs + "stations",
+                xr = NewDoc(new XElement(xs + "stations",
                      from e in stations.OrderBy(e => e.brand).ThenBy(e => e.company).ThenBy(e => e.street)
                      select new XElement(xs + ("b" + e.brand),
                                          new XAttribute("company", e.company),
                                          new XAttribute("street", e.street),
                                          new XAttribute("price", e.price))));
-            } while (LongDoc(xd) || LongDoc(xs1));
+            } while (LongDoc(xd) || LongDoc(xr));
 
             DataS("Имя XML-документа: ", name);
-            xs1.Save(name);
+            xr.Save(name);
             ResultFileT(name, 1);
             xd.Save(name);
             DataFileT(name, 2);
@@ -315,7 +315,7 @@ Enumerable.Range(1,\,12) и метод GroupJoin.
                                     new XElement(xs + "company", e.company),
                                     new XElement(xs + "street", e.street))));
 
-            XDocument xs1 = NewDoc(new XElement(xs + "stations",
+            XDocument xr = NewDoc(new XElement(xs + "stations",
                 from eComp in (from e in stations group e by e.company into g orderby g.Key select g)
                 select new XElement(xs + "company", new XAttribute("name", eComp.Key),
                     from eBrand in (from eBrand in eComp group eBrand by eBrand.brand into g orderby g.Key descending select g)
@@ -323,7 +323,7 @@ Enumerable.Range(1,\,12) и метод GroupJoin.
                         from ePrice in eBrand orderby ePrice.street select new XElement(xs + "price", new XAttribute("street", ePrice.street), ePrice.price)))));
 
             DataS("Имя XML-документа: ", name);
-            xs1.Save(name);
+            xr.Save(name);
             ResultFileT(name, 1);
             xd.Save(name);
             DataFileT(name, 2);
