@@ -82,12 +82,12 @@ namespace PT4LinqXml
         /// <summary>True when a line of the document is wider than the task window.</summary>
         static bool LongDoc(XDocument doc) => doc.ToString().Split('\n').Any(s => s.TrimEnd('\r').Length > 78);
 
-        struct Struct1
+        struct FitnessRecord
         {
             public int id;
             public DateTime date;
             public TimeSpan time;
-            public Struct1(int id, DateTime date)
+            public FitnessRecord(int id, DateTime date)
             {
                 this.id = id;
                 this.date = date;
@@ -95,11 +95,11 @@ namespace PT4LinqXml
             }
         }
 
-        struct Struct2
+        struct StationRecord
         {
             public string street, company;
             public int brand, price;
-            public Struct2(string street, string company, int brand)
+            public StationRecord(string street, string company, int brand)
             {
                 this.street = street;
                 this.company = company;
@@ -118,12 +118,12 @@ namespace PT4LinqXml
             }
         }
 
-        struct Struct3
+        struct DebtorRecord
         {
             public string name;
             public flat_house address;
             public int debt;
-            public Struct3(string name, flat_house address)
+            public DebtorRecord(string name, flat_house address)
             {
                 this.name = name;
                 this.address = address;
@@ -142,11 +142,11 @@ namespace PT4LinqXml
             }
         }
 
-        struct Struct4
+        struct MarkRecord
         {
             public string name, subject;
             public int cl, mark;
-            public Struct4(class_name c, string subject)
+            public MarkRecord(class_name c, string subject)
             {
                 name = c.name;
                 cl = c.cl;
@@ -155,43 +155,43 @@ namespace PT4LinqXml
             }
         }
 
-        /// <summary>A brand and its stations (PT4LinqXml3.cs).</summary>
-        sealed class p<T1, T2>
+        /// <summary>A brand and its stations (PT4LinqXml.Closures.cs).</summary>
+        sealed class BrandStations<T1, T2>
         {
-            public readonly T1 br;
-            public readonly T2 pr;
-            public p(T1 br, T2 pr)
+            public readonly T1 brand;
+            public readonly T2 stations;
+            public BrandStations(T1 brand, T2 stations)
             {
-                this.br = br;
-                this.pr = pr;
+                this.brand = brand;
+                this.stations = stations;
             }
         }
 
-        /// <summary>A group of debtors with its average debt (PT4LinqXml3.cs reads only avr).</summary>
-        sealed class q<T1, T2, T3, T4>
+        /// <summary>A group of debtors with its average debt (PT4LinqXml.Closures.cs reads only avr).</summary>
+        sealed class DebtGroup<T1, T2, T3, T4>
         {
             public T3 avr;
         }
 
-        /// <summary>The data bf.aen works on: the brands and the captured namespace.</summary>
-        sealed partial class bf
+        /// <summary>The data GroupBrandsClosure.GroupElement works on: the brands and the closure with the namespace.</summary>
+        sealed partial class GroupBrandsClosure
         {
-            public bc aem;
-            public IEnumerable<int> bran;
+            public StationsClosure outer;
+            public IEnumerable<int> brands;
         }
 
-        sealed class bc
+        sealed class StationsClosure
         {
-            public XNamespace ss;
-            public Func<p<int, IEnumerable<Struct2>>, XElement> aej;
+            public XNamespace ns;
+            public Func<BrandStations<int, IEnumerable<StationRecord>>, XElement> brandElement;
         }
 
-        /// <summary>The cached key selector of bx: a record's pupil name.</summary>
-        sealed class x
+        /// <summary>The cached key selector of ClassClosure: a record's pupil name.</summary>
+        sealed class PupilName
         {
-            public static readonly x dk = new x();
-            public static Func<Struct4, string> oy;
-            internal string aai(Struct4 e) => e.name;
+            public static readonly PupilName Instance = new PupilName();
+            public static Func<MarkRecord, string> Selector;
+            internal string Of(MarkRecord e) => e.name;
         }
     }
 }
