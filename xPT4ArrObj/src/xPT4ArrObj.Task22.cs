@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.Numerics;
+using k = PABCSystem;
 
 namespace xPT4ArrObj
 {

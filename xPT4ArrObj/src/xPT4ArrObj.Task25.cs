@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Numerics;
 using ABCDatabases;
+using k = PABCSystem;
 
 namespace xPT4ArrObj
 {

@@ -4,6 +4,7 @@ using System.Text;
 using System.Windows.Forms;
 using xPT4MakerNetX;
 using ABCDatabases;
+using k = PABCSystem;
 
 namespace xPT4ArrObj
 {

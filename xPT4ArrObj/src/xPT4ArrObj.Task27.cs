@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using xPT4MakerNetX;
 using ABCDatabases;
-using static k.PABCSystem;
+using static PABCSystem.PABCSystem;
 using static ABCDatabases.ABCDatabases;
 namespace xPT4ArrObj
 {

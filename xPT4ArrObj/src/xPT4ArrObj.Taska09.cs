@@ -5,6 +5,7 @@ using ABCDatabases;
 using xPT4MakerNetX;
 using T1 = System.Int32;
 using T2 = System.Int32;
+using k = PABCSystem;
 
 namespace xPT4ArrObj
 {

@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using ABCDatabases;
 using xPT4MakerNetX;
+using k = PABCSystem;
 namespace xPT4ArrObj
 {
     public partial class xPT4ArrObj

@@ -5,7 +5,7 @@ using System.Linq;
 
 namespace xPT4ArrObj
 {
-    using k = global::k.PABCSystem;
+    using k = global::PABCSystem.PABCSystem;
 
     [Task]
     public partial class xPT4ArrObj
