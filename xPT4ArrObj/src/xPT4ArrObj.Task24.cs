@@ -10,7 +10,7 @@ namespace xPT4ArrObj
 
 		public static void Task24()
 		{
-			af filter = new af();
+			ContinentAndMinPopulation filter = new ContinentAndMinPopulation();
 			string m = @"Функція Where обчислює предикат F1 для елементів початкової послідовності і полоючи результат обчислення ці елементи;
 Функція Select які задовольняють предикату обчислює функцію F2 елемента x і створює нову послідовність;
 Функція ToArray отримавши елементи нової послідовності утворює динамічний масив.
@@ -23,7 +23,7 @@ namespace xPT4ArrObj
 			filter.n = xPT4MakerNetX.xPT4MakerNetX.Random(500000, 5000000);
 			pt.Data("Cont = ", filter.s, "N = ", filter.n);
 
-			var r = countries.Where(filter.es).Select(jt).ToArray();
+			var r = countries.Where(filter.Matches).Select(jt).ToArray();
 
 			pt.SetWidth(2);
 			// The count is output first, before the country descriptions.

@@ -10,7 +10,7 @@ namespace xPT4ArrObj
     {
         public static void Task25()
         {
-            ag ag_object = new ag();
+            ContinentAndPopulationRange filter = new ContinentAndPopulationRange();
             byte[][] taskCodes = new byte[][]
             {
                 new byte[] { 163, 123, 42, 134, 47, 53, 234, 71, 235, 183, 48, 177, 128, 101, 136, 88, 39, 163, 171, 175, 233, 175, 43, 63, 129, 177, 175, 234, 166, 229, 179, 168, 129, 88, 59, 102, 35, 35, 43, 39, 133, 179, 98, 53, 87, 127, 135, 179, 135, 233, 113, 166, 50, 56, 39, 174, 114, 237, 167, 206, 43, 81, 128, 104, 129, 241, 38, 165, 173, 228, 236, 59, 130, 130, 35, 238, 185, 235 },
@@ -22,19 +22,19 @@ namespace xPT4ArrObj
             // Each byte row becomes one line of the task text through ChrAnsi, and the lines are
             // joined with "\r".
             xPT4MakerNetX.pt.NewTask(46, topic1, string.Join("\r", taskCodes.Select(line => new string(line.Select(code => k.PABCSystem.ChrAnsi(code)).ToArray()))));
-            Country[] ce = ABCDatabases.ABCDatabases.GetCountries();
+            Country[] countries = ABCDatabases.ABCDatabases.GetCountries();
             // Taking the continent from a randomly chosen country means it always names a
             // continent present in the database.
-            ag_object.s = ce[xPT4MakerNetX.xPT4MakerNetX.Random(0, ce.Length - 1)].Continent;
-            ag_object.n1 = xPT4MakerNetX.xPT4MakerNetX.Random(500000, 1000000);
+            filter.s = countries[xPT4MakerNetX.xPT4MakerNetX.Random(0, countries.Length - 1)].Continent;
+            filter.n1 = xPT4MakerNetX.xPT4MakerNetX.Random(500000, 1000000);
             // Drawn from n1 upward, so N_2 never lies below N_1.
-            ag_object.n2 = xPT4MakerNetX.xPT4MakerNetX.Random(ag_object.n1, 5000000);
+            filter.n2 = xPT4MakerNetX.xPT4MakerNetX.Random(filter.n1, 5000000);
             
-            xPT4MakerNetX.pt.Data("Cont = ", ag_object.s);
-            xPT4MakerNetX.pt.Data("N_1 = ", ag_object.n1, "N_2 = ", ag_object.n2);
+            xPT4MakerNetX.pt.Data("Cont = ", filter.s);
+            xPT4MakerNetX.pt.Data("N_1 = ", filter.n1, "N_2 = ", filter.n2);
             // OrderBy is stable, so countries with equal population keep their database order. The
             // result can be empty, and then the expected count is 0.
-            string[] res = ce.Where(x => ag_object.eu(x)).OrderBy(x => x.Population).Select(x => { string res_1; var t = x; res_1 = ABCDatabases.ABCDatabases.PrintAttributeString(t); return res_1; }).ToArray();
+            string[] res = countries.Where(x => filter.Matches(x)).OrderBy(x => x.Population).Select(x => ABCDatabases.ABCDatabases.PrintAttributeString(x)).ToArray();
             xPT4MakerNetX.pt.SetWidth(2);
             // The count is output before the list, so the expected answer starts with the number
             // of lines that follow.

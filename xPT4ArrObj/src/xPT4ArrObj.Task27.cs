@@ -15,7 +15,7 @@ namespace xPT4ArrObj
 		/// </summary>
 		public static void Task27()
 		{
-			var state = new ai();
+			var state = new PopulationRange();
 			int[][] textLines =
 			{
 				new[] { 163, 167, 50, 56, 38, 174, 233, 135, 179, 42, 127, 48, 53, 228, 237, 167, 198, 134, 81, 53, 104, 172, 235, 183, 36, 87, 128, 98, 136, 241, 39, 43, 171, 128, 102, 129, 88, 38, 165, 73, 35, 101, 59, 88, 130, 168, 171, 175, 237, 59, 137, 129, 35, 244, 229, 166, 175, 36, 69, 129, 171, 182, 235 },
@@ -34,7 +34,7 @@ namespace xPT4ArrObj
 			pt.Data("N_1 = ", state.n1, "N_2 = ", state.n2);
 			// Only continents with at least one selected country get a group, so none prints K =
 			// 0. With no match, no result lines are output.
-			Tuple<string, int>[] groups = countries.Where(state.ey).GroupBy(ContinentOf, CountPerContinent).OrderBy(GroupName).ToArray();
+			Tuple<string, int>[] groups = countries.Where(state.Matches).GroupBy(ContinentOf, CountPerContinent).OrderBy(GroupName).ToArray();
 			pt.SetWidth(2);
 			foreach (var group in groups)
 			{

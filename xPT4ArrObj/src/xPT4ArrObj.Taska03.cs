@@ -38,7 +38,7 @@ namespace xPT4ArrObj
 		
 			// comp carries the bounds and the filter together, so the filter sees the bounds drawn
 			// for this run.
-			CompArr comp = new CompArr();
+			ClassRange comp = new ClassRange();
 			// The task must be created before any Data or Res call, because those add to the task
 			// opened here. s01 is passed on as it stands as the statement text.
 			xPT4MakerNetX.pt.NewTask(46,xPT4ArrObj.topic,s01);
@@ -65,10 +65,10 @@ namespace xPT4ArrObj
 			xPT4MakerNetX.pt.Data("C_1 = ",comp.c1,"C_2 = ",comp.c2 );
 			xPT4MakerNetX.pt.SetWidth(0);
 			
-			// This runs only after c1 and c2 are assigned on comp, since the filter is comp.fu on
+			// This runs only after c1 and c2 are assigned on comp, since the filter is comp.InRange on
 			// that same object. Where and Select keep the order of pp, so the answer lists pupils
 			// in database order. An empty database or no matches gives an empty array.
-			arr = pp.Where(comp.fu).Select(kk).ToArray();
+			arr = pp.Where(comp.InRange).Select(kk).ToArray();
 			
 			// The width is set again before the results because it was reset to 0 after the data
 			// line.

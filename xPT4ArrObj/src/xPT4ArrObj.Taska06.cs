@@ -38,9 +38,9 @@ public partial class xPT4ArrObj
         /// </summary>
         public static void Taska06()
         {
-        // ga, gb, gc and gd read c1, c2, h1 and h2 from this object, so those fields must be set
+        // The four filters of state read c1, c2, h1 and h2 from it, so those fields must be set
         // before each query.
-        ar state = new ar();
+        ClassHeightQuestions state = new ClassHeightQuestions();
 xPT4MakerNetX.pt.NewTask(
 46, topic
 , BuildDescription());
@@ -55,10 +55,11 @@ ABCDatabases.Pupil[] pupils=ABCDatabases.ABCDatabases.GetPupils();bool target1=x
             state.c2 = xPT4MakerNetX.pt.Random(5, 11);
             state.h1 = xPT4MakerNetX.pt.Random(150, 210);
             state.h2 = xPT4MakerNetX.pt.Random(150, 210);
-            // Any is false when ga selects no pupils.
-            answer1 = pupils.Where(new System.Func<ABCDatabases.Pupil,bool>(state.ga)).Any(new System.Func<ABCDatabases.Pupil,bool>(state.gc));
-            // All is true when gb selects no pupils, so an empty selection still counts as a yes.
-            answer2 = pupils.Where(new System.Func<ABCDatabases.Pupil,bool>(state.gb)).All(new System.Func<ABCDatabases.Pupil,bool>(state.gd));
+            // Any is false when InFirstClass selects no pupils.
+            answer1 = pupils.Where(state.InFirstClass).Any(state.TallerThanH1);
+            // All is true when InSecondClass selects no pupils, so an empty selection still
+            // counts as a yes.
+            answer2 = pupils.Where(state.InSecondClass).All(state.ShorterThanH2);
         }
         xPT4MakerNetX.pt.SetWidth(2);
         xPT4MakerNetX.pt.Data($"C_1 = ", state.c1, $"C_2 = ", state.c2);

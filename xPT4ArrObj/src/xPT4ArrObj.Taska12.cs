@@ -10,7 +10,7 @@ namespace xPT4ArrObj
     
     public static void Taska12()
     {
-      ay a= new ay();
+      OneClass a= new OneClass();
         pt.NewTask(46, topic, "ДОРОГУ ОСИЛИТ ИДУЩИЙ. ВСЕ ВИДИМОЕ ГЛАЗАМИ ЯВЛЯЕТСЯ НАМ" + "\r" +
                    "КАК РАЗ В ТУ САМУЮ СТОРОНУ, В КОТОРОМ НАПРАВЛЕН ВЗОР, ЕСЛИ МОЖНО ТАК" + "\r" +
                    "ВЫРАЗИТЬСЯ, ДУША" + "\r" + "\r" +
@@ -22,7 +22,7 @@ namespace xPT4ArrObj
       pt.Data("C = ", a.c1);
       // OrderByDescending is stable, so pupils of equal height stay in the order GetPupils
       // returned them.
-      var s1 = arr.Where(a.gt).OrderByDescending(Key).Select(printing).ToArray();
+      var s1 = arr.Where(a.InClass).OrderByDescending(Key).Select(printing).ToArray();
       
       pt.SetWidth(2);
       // The count goes out before the records, so an empty selection still gives a result of 0.
