@@ -16,12 +16,12 @@ namespace xPT4ArrObj
             pt.Data($"N = ", n);
             // Keeps countries whose area is at most N square kilometres, each turned into its
             // attribute string.
-            var c = (from a in countries where a.area <= n select js(a)).ToArray();
+            var c = (from a in countries where a.area <= n select CountryAttributes(a)).ToArray();
             pt.SetWidth(2);
             // The match count goes out before the strings themselves.
             pt.Res("", c.Length);
             pt.Res(c);
         }
-        public static string? js(Country a) { string? s = ""; var t = a; s = ABCDatabases.ABCDatabases.PrintAttributeString(t); return s; }
+        public static string CountryAttributes(Country a) { return ABCDatabases.ABCDatabases.PrintAttributeString(a); }
     }
 }

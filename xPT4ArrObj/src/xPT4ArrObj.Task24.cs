@@ -23,7 +23,7 @@ namespace xPT4ArrObj
 			filter.n = xPT4MakerNetX.xPT4MakerNetX.Random(500000, 5000000);
 			pt.Data("Cont = ", filter.s, "N = ", filter.n);
 
-			var r = countries.Where(filter.Matches).Select(jt).ToArray();
+			var r = countries.Where(filter.Matches).Select(CountryDescription).ToArray();
 
 			pt.SetWidth(2);
 			// The count is output first, before the country descriptions.
@@ -33,7 +33,7 @@ namespace xPT4ArrObj
 		/// <summary>
 		/// Turns each selected country into its description string for the Select step.
 		/// </summary>
-		public static string jt(Country x)
+		public static string CountryDescription(Country x)
 		{
 			string r = "";
 			Country z = x;

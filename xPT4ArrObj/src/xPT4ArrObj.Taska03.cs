@@ -19,7 +19,7 @@ namespace xPT4ArrObj
 			string res;
 			res = "";
 			Pupil p = pupil;
-			// This formats a pupil the same way as kk does.
+			// This formats a pupil the same way as PupilDescription does.
 			res = ABCDatabases.ABCDatabases.PrintAttributeString(p);
 			return res;
 		}
@@ -68,7 +68,7 @@ namespace xPT4ArrObj
 			// This runs only after c1 and c2 are assigned on comp, since the filter is comp.InRange on
 			// that same object. Where and Select keep the order of pp, so the answer lists pupils
 			// in database order. An empty database or no matches gives an empty array.
-			arr = pp.Where(comp.InRange).Select(kk).ToArray();
+			arr = pp.Where(comp.InRange).Select(PupilDescription).ToArray();
 			
 			// The width is set again before the results because it was reset to 0 after the data
 			// line.
@@ -82,7 +82,7 @@ namespace xPT4ArrObj
 			/*
 		 * Сборка фрагментов кода
 		 */
-		public static string kk(Pupil pupil)
+		public static string PupilDescription(Pupil pupil)
 		{
 			string res;
 			res = "";
