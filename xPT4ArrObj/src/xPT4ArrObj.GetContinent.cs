@@ -4,12 +4,11 @@ namespace xPT4ArrObj
 {
 	public partial class xPT4ArrObj
 	{
-		public static string GetContinent ( ABCDatabases.Country objRefRef1C38 )
+		public static string GetContinent ( ABCDatabases.Country country )
 		{
 			string Continent = "";
-			ABCDatabases.Country ctryRefRef1C63 = objRefRef1C38;
 			// Throws NullReferenceException when the country passed in is null.
-			Continent= ctryRefRef1C63.Continent;
+			Continent= country.Continent;
 return Continent;
 		}
 	}

@@ -79,8 +79,7 @@ namespace xPT4ArrObj
             // This is the projection used in Taska04. Each pupil becomes the attribute string
             // produced by ABCDatabases.PrintAttributeString.
             string res = "";
-            var pokemon = element;
-            res = ABCDatabases.ABCDatabases.PrintAttributeString(pokemon);
+            res = ABCDatabases.ABCDatabases.PrintAttributeString(element);
             return res;
         }
 
@@ -134,12 +133,12 @@ namespace xPT4ArrObj
 
             // The target match count is fixed first, and the parameters are then redrawn until the
             // data yields exactly that count.
-            int numberOfQuestions = xPT4MakerNetX.xPT4MakerNetX.Random(0, 10);
+            int targetCount = xPT4MakerNetX.xPT4MakerNetX.Random(0, 10);
             // HeightFilter
             int size = -1;
             // Each round draws a new H and repeats the filter. The number of rounds is not bounded
             // by anything here.
-            while (size != numberOfQuestions)
+            while (size != targetCount)
             {
                 c1 = pt.Random(5, 11);
                 h = pt.Random(150, 210);
@@ -162,8 +161,7 @@ namespace xPT4ArrObj
         public static string PupilToString2(Pupil element)
         {
             string res = "";
-            var pokemon = element;
-            res = ABCDatabases.ABCDatabases.PrintAttributeString(pokemon);
+            res = ABCDatabases.ABCDatabases.PrintAttributeString(element);
             return res;
         }
     }

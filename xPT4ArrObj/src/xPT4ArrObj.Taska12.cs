@@ -1,7 +1,7 @@
 using ABCDatabases;
 using System;
 using System.Linq;
-using xPT4MakerNetX; using k = xPT4MakerNetX.pt; 
+using xPT4MakerNetX;
 
 namespace xPT4ArrObj
 {

@@ -25,7 +25,7 @@ NPC намерен определить из них лучшую команду,
             if (CurrentTest() == 3)
                 k = Random(5, 10);
 
-            Pupil[] pupls = ABCDatabases.ABCDatabases.GetPupils();
+            Pupil[] pupils = ABCDatabases.ABCDatabases.GetPupils();
 
             SetWidth(2);
             Data("C = ", c1, "K = ", k);
@@ -33,7 +33,7 @@ NPC намерен определить из них лучшую команду,
 
             // OrderBy sorts by ascending height and is stable, so pupils of equal height keep
             // their database order.
-            var res = pupls.Where(
+            var res = pupils.Where(
                   (Pupil p) => { return p.Height > c1; }
               ).OrderBy(
                   (Pupil p) => { return p.Height; }

@@ -25,17 +25,17 @@ namespace xPT4ArrObj
             pt.SetWidth(0);
 
             // Names come out in descending Pid order.
-            var _DB1 = Pupils.Where(Q.FromFirstClass).OrderByDescending(l => l.Pid).Take(N).Select(l => l.Surname + " " + l.Name[0] + "." + l.Patronymic[0]).ToArray();
-            var _DB2 = Pupils.Where(Q.FromSecondClass).OrderByDescending(l => l.Pid).Take(N).Select(l => l.Surname + " " + l.Name[0] + "." + l.Patronymic[0]).ToArray();
+            var firstNames = Pupils.Where(Q.FromFirstClass).OrderByDescending(l => l.Pid).Take(N).Select(l => l.Surname + " " + l.Name[0] + "." + l.Patronymic[0]).ToArray();
+            var secondNames = Pupils.Where(Q.FromSecondClass).OrderByDescending(l => l.Pid).Take(N).Select(l => l.Surname + " " + l.Name[0] + "." + l.Patronymic[0]).ToArray();
 
             pt.SetWidth(2);
             // Zip stops at the shorter array, so names beyond the smaller class's count are
-            // dropped and DB always has even length.
-            var DB = _DB1.Zip(_DB2, (firstPair, secondPair) => new string[] { firstPair, secondPair }).SelectMany(x => x).ToArray();
+            // dropped and pairs always has even length.
+            var pairs = firstNames.Zip(secondNames, (first, second) => new string[] { first, second }).SelectMany(x => x).ToArray();
 
             // Pairs count, e.g. 3 and 5 names give 6 entries, so 3.
-            pt.Res("", DB.Length / 2);
-            pt.Res(DB);
+            pt.Res("", pairs.Length / 2);
+            pt.Res(pairs);
         }
     }
 }
