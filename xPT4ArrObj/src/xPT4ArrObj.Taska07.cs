@@ -38,12 +38,12 @@ public partial class xPT4ArrObj
             NetPT.pt.NewTask(46, topic, text);
 
             ABCDatabases.Pupil[] Pupils = ABCDatabases.ABCDatabases.GetPupils();
-            double Avghm = 0;
-            double Avgmm= 0;
+            double avgByClass = 0;
+            double avgByHeight= 0;
             // Redraw the class numbers and height limits until both averages are nonzero, so each
             // answer comes from at least one pupil. If no draw can ever produce a match, this loop
             // never ends.
-            while (Avghm == 0 || Avgmm == 0)
+            while (avgByClass == 0 || avgByHeight == 0)
             {
                 c1 = NetPT.pt.Random(5, 11);
                 c2 = NetPT.pt.Random(5, 11);
@@ -51,11 +51,11 @@ public partial class xPT4ArrObj
                 h2 = NetPT.pt.Random(150, 210);
                 // DefaultIfEmpty puts a single 0 in an empty selection, so Average returns 0
                 // instead of throwing. That 0 is what the loop condition tests for.
-                Avghm = Pupils.Where(p => (p.Cls > c1 ||
+                avgByClass = Pupils.Where(p => (p.Cls > c1 ||
                                     p.Cls == c1) &&
                                     (p.Cls < c2 ||
                                     p.Cls == c2)).Select(p => p.Height).DefaultIfEmpty().Average();
-                Avgmm = Pupils.Where(p => (p.Height > h1 ||
+                avgByHeight = Pupils.Where(p => (p.Height > h1 ||
                                     p.Height == h1) &&
                                     (p.Height < h2 ||
                                     p.Height == h2)).Select(p => p.Height).DefaultIfEmpty().Average();
@@ -67,7 +67,7 @@ public partial class xPT4ArrObj
             // expected results.
             NetPT.pt.Data("C_1 = ", c1, "C_2 = ", c2);
             NetPT.pt.Data("H_1 = ", h1, "H_2 = ", h2);
-            NetPT.pt.Res("A_1 = ", Avghm, "A_2 = ", Avgmm);
+            NetPT.pt.Res("A_1 = ", avgByClass, "A_2 = ", avgByHeight);
 
             NetPT.pt.SetTestCount(9);
         }

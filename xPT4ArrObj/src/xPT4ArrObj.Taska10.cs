@@ -31,24 +31,24 @@ namespace xPT4ArrObj
             // --- Записанные в массиве данные ---
             Pupil[] ar = ABCDatabases.ABCDatabases.GetPupils();
             // --- Восстановление параметров теста ---
-            int fsing = xPT4MakerNetX.xPT4MakerNetX.Random(0, 2);
-            int ssing = xPT4MakerNetX.xPT4MakerNetX.Random(0, 2);
+            int sign1 = xPT4MakerNetX.xPT4MakerNetX.Random(0, 2);
+            int sign2 = xPT4MakerNetX.xPT4MakerNetX.Random(0, 2);
             // Tests 4 and 6 force a zero sign for the first and second answer; test 5 and all
             // other tests keep both random.
             switch (pt.CurrentTest())
             {
-                case 4: fsing = 0; break;
+                case 4: sign1 = 0; break;
                 case 5: break;
-                case 6: ssing = 0; break;
+                case 6: sign2 = 0; break;
             }
             // --- Генерация пары ---
             int ans1 = -1;
-            // Starting both answers at -1 fails the sign check for any non-negative fsing or
-            // ssing, so values are drawn at least once.
+            // Starting both answers at -1 fails the sign check for any non-negative sign1 or
+            // sign2, so values are drawn at least once.
             int ans2 = -1;
             // Values are drawn again until the sign of each answer matches the sign picked for it
-            // in fsing and ssing.
-            while ((Math.Sign(ans1) != Math.Sign(fsing)) | (Math.Sign(ans2) != Math.Sign(ssing)))
+            // in sign1 and sign2.
+            while ((Math.Sign(ans1) != Math.Sign(sign1)) | (Math.Sign(ans2) != Math.Sign(sign2)))
             {
                 c1 = pt.Random(5, 11);
                 c2 = pt.Random(5, 11);

@@ -46,7 +46,7 @@ namespace xPT4ArrObj
 			pt.Data("C_1 = ", c1, "C_2 = ", c2);
 			pt.SetWidth(0);
 			//собрать прізвища учнів із attr класів (групы) c1..c2 - рядки такого вигляду: клac (str), Прізвище (str), attr1, ...,  attrN
-			var pupil0 =
+			var query =
 				from p
 				in pupils
 				where p.Cls >= c1 && p.Cls <= c2
@@ -54,15 +54,15 @@ namespace xPT4ArrObj
 				select ABCDatabases.ABCDatabases.PrintAttributeString(p);
 			// ToArray runs the deferred query once, so the count and the printed lines come from
 			// the same sequence.
-			var pupil = pupil0
+			var lines = query
 				
 				.ToArray();
 			// Width 2 applies to the results, as it did to C_1 and C_2.
 			pt.SetWidth(2);
 			// The count is reported before the lines. If no pupil falls in the range, it is 0 and
 			// the array printed next is empty.
-			pt.Res("", pupil.Length);
-			pt.Res(pupil);
+			pt.Res("", lines.Length);
+			pt.Res(lines);
 		}
 	}
 }
