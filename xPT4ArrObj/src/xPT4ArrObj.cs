@@ -1,27 +1,25 @@
-/*
- * Sets up a search exercise whose input is one random record of the built-in country table and
- * whose expected answer is that same record's attribute string.
- */
-using System;  using System.Collections;
-using ABCDatabases;
-using xPT4MakerNetX;
+using System;
+using System.Numerics;
+using System.Windows.Forms;
+using System.Drawing.Drawing2D;
+
 namespace xPT4ArrObj
 {
-	/// <summary>
-	/// Main Class.
-	/// </summary>
+	[System.Runtime.InteropServices.ComVisibleAttribute(true)]
 	public partial class xPT4ArrObj
 	{
-		public static void Task21()
+		public static void jr()
 		{
-			pt.NewTask(0, topic1,
-"Дан файл записей Country. Распечатать информацию о стране с заданным именем. В случае отсутствия страны с таким именем - вывести соответствующее сообщение.");
-			var cs = ABCDatabases.ABCDatabases.GetCountries();
-			// Both the input and the answer read record i, so the given name always matches an
-			// existing country.
-			var i = xPT4MakerNetX.xPT4MakerNetX.Random(0, cs.Length-1);
-			pt.Data(@"S = ", cs[i].Name);
-			pt.Res("", ABCDatabases.ABCDatabases.PrintAttributeString(cs[i]));
+		}
+		public static void inittaskgroup()
+		{
+			// Registers the group with its Russian and English titles, then author and year.
+			xPT4MakerNetX.pt.NewGroup("Массивы объектов", "Object arrays", "А. Б. Иванов, 2018", 0);
+		}
+		public static void activate(string S) //выбор задачи на форме
+		{
+			// Passes the chosen exercise name on unchanged.
+			xPT4MakerNetX.pt.ActivateNET(S);
 		}
 	}
 }
